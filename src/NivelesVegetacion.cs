@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class NivelesVegetacion : MonoBehaviour 
+{
+	public Material cielo1;
+	public Material cielo2;
+	public int nivel;
+	
+	void Start () 
+	{
+		// Only nivel values 1 and 2 have a case, and neither case assigns a skybox, so the scene's
+		// own skybox stays.
+		switch(nivel)
+		{
+		case 1:
+			//definición para el nivel 1
+			break;
+		case 2:
+			//defición para el nivel 2
+			break;
+		}
+	}
+	
+	void DefinicionNivel1()
+	{
+		RenderSettings.skybox = cielo1;
+	}
+	void DefinicionNivel2()
+	{
+		RenderSettings.skybox = cielo2;
+	}
+}
