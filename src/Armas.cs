@@ -797,7 +797,7 @@ void Update() {
 		GUI.DrawTexture(new Rect(x5+(float)a*0.55f,q+(float)(h_fondo)*0.196f,w_moneda,h_moneda),moneda);
 	    // Unlike the other cells, this one has no 0.006 vertical nudge.
 	    GUI.DrawTexture(new Rect(x5+(float)a*0.03f,q+(float)(h_fondo)*0.200f,w_bala,h_bala),bala);
-		GUI.Label(new Rect(x5+(float)a*0.29f,q+(float)(h_fondo)*0.191f,(float)a*0.26f,h_moneda),"180",textItems);
+		GUI.Label(new Rect(x5+(float)a*0.29f,q+(float)(h_fondo)*0.191f,(float)a*0.26f,h_moneda),"80",textItems);
 		GUI.Label(new Rect(x5+(float)a*0.72f,q+(float)(h_fondo)*0.191f,(float)a*0.26f,h_moneda),"450",textItems);
 		
 		
@@ -806,28 +806,28 @@ void Update() {
 		GUI.Label(new Rect((x6),nivel,a,tamaño_fuente_nombres),"SIG SAUER",fuente_nombres_armas);
 		GUI.DrawTexture(new Rect(x6+(float)a*0.55f,q+(float)(h_fondo)*0.196f,w_moneda,h_moneda),moneda);
 	    GUI.DrawTexture(new Rect(x6+(float)a*0.03f,q+(float)(h_fondo)*0.200f+(float)((float)h_fondo)*0.006f,w_bala,h_bala),bala);
-		GUI.Label(new Rect(x6+(float)a*0.29f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"80",textItems);
+		GUI.Label(new Rect(x6+(float)a*0.29f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"100",textItems);
 		GUI.Label(new Rect(x6+(float)a*0.72f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"600",textItems);
 		
 		GUI.DrawTexture(new Rect(x7,nivel + tamaño_fuente_nombres/2,a,alto_arma),mi_arm7);
 		GUI.Label(new Rect((x7),nivel,a,tamaño_fuente_nombres),"BAIKAL 380",fuente_nombres_armas);
 		GUI.DrawTexture(new Rect(x7+(float)a*0.55f,q+(float)(h_fondo)*0.196f,w_moneda,h_moneda),moneda);
 	    GUI.DrawTexture(new Rect(x7+(float)a*0.03f,q+(float)(h_fondo)*0.200f+(float)((float)h_fondo)*0.006f,w_bala,h_bala),bala);
-		GUI.Label(new Rect(x7+(float)a*0.29f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"100",textItems);
+		GUI.Label(new Rect(x7+(float)a*0.29f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"120",textItems);
 		GUI.Label(new Rect(x7+(float)a*0.72f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"800",textItems);
 		
 		GUI.DrawTexture(new Rect(x8,nivel + tamaño_fuente_nombres/2,a,alto_arma),mi_arm8);
 		GUI.Label(new Rect((x8),nivel,a,tamaño_fuente_nombres),"RUGGER 22LR",fuente_nombres_armas);
 		GUI.DrawTexture(new Rect(x8+(float)a*0.55f,q+(float)(h_fondo)*0.196f,w_moneda,h_moneda),moneda);
 	    GUI.DrawTexture(new Rect(x8+(float)a*0.03f,q+(float)(h_fondo)*0.200f+(float)((float)h_fondo)*0.006f,w_bala,h_bala),bala);
-		GUI.Label(new Rect(x8+(float)a*0.29f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"120",textItems);
+		GUI.Label(new Rect(x8+(float)a*0.29f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"140",textItems);
 		GUI.Label(new Rect(x8+(float)a*0.72f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"1000",textItems);
 		
 		GUI.DrawTexture(new Rect(x9,nivel + tamaño_fuente_nombres/2,a,alto_arma),mi_arm9);
 		GUI.Label(new Rect((x9),nivel,a,tamaño_fuente_nombres),"TAURUS 58PB",fuente_nombres_armas);
 		GUI.DrawTexture(new Rect(x9+(float)a*0.55f,q+(float)(h_fondo)*0.196f,w_moneda,h_moneda),moneda);
 	    GUI.DrawTexture(new Rect(x9+(float)a*0.03f,q+(float)(h_fondo)*0.200f+(float)((float)h_fondo)*0.006f,w_bala,h_bala),bala);
-		GUI.Label(new Rect(x9+(float)a*0.29f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"140",textItems);
+		GUI.Label(new Rect(x9+(float)a*0.29f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"160",textItems);
 		GUI.Label(new Rect(x9+(float)a*0.72f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"1200",textItems);
 		
 		GUI.DrawTexture(new Rect(x10,nivel + tamaño_fuente_nombres/2,a,alto_arma),mi_arm10);

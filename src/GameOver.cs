@@ -131,6 +131,9 @@ public class GameOver : MonoBehaviour {
 
 	private int tipo_arma;
 
+	// Title key of the results screen; GameWin sets the win title before it ends the round.
+	public string titulo = "key_perdiste";
+
 	void Start () {
 	
 		// Read once here, so a weapon change after Start is not reflected on this screen.
@@ -319,7 +322,7 @@ public class GameOver : MonoBehaviour {
 			GUI.DrawTexture(new Rect(posx_fondo,posy_fondo, width_fondo, height_fondo), fondo1);
 			GUI.DrawTexture(new Rect(corx_boton,cory_boton, width_boton, height_boton), button_back);
 
-			GUI.Label(new Rect(posx_fondo,posy_fondo,width_fondo, height_fondo*0.53f), LanguageManager.GetText("key_perdiste"), texttit );
+			GUI.Label(new Rect(posx_fondo,posy_fondo,width_fondo, height_fondo*0.53f), LanguageManager.GetText(titulo), texttit );
 
 			GUI.Label(new Rect(a+(w_pato*2.5f),b,w_pato*2.5f, 200), LanguageManager.GetText("key_puntos"),textMarcador );
 			GUI.Label(new Rect((a+(w_pato*5.7f)),b,w_pato*1.5f,50), LanguageManager.GetText("key_tiempo"),textMarcador2 );

@@ -144,8 +144,7 @@ void Disparar()
 	Destroy(clone, 0.3f);
 	
 	
-	// This destroys the Rigidbody component, not the bullet GameObject.
-	Destroy(instantiatedProjectile, 0.9f);
+	Destroy(instantiatedProjectile.gameObject, 0.9f);
 	
 	}
 }

@@ -95,11 +95,10 @@ public class LanzarPatos : MonoBehaviour {
 	/// "velocity_level13".
 	/// </summary>
 	void Start () {
-		// The key is spelled "nivel_parcail". Whatever code writes it must use the same spelling.
-		if(!PlayerPrefs.HasKey("nivel_parcail")){
+		if(!PlayerPrefs.HasKey("nivel_parcial")){
 			nivel_parcial = 1;
 		}else{
-			nivel_parcial = PlayerPrefs.GetInt("nivel_parcail");	
+			nivel_parcial = PlayerPrefs.GetInt("nivel_parcial");	
 		}
 		if(!PlayerPrefs.HasKey("nivel_mapa")){
 			nivel_mapa = 1;
@@ -703,15 +702,15 @@ public class LanzarPatos : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// May ask the object tagged "arbol1" for a time or ammo drop. int Random.Range(1,4) yields 1
-	/// to 3, and Random.Range(1,3) yields 1 or 2.
+	/// May ask the object tagged "arbol1" for a time or ammo drop. int Random.Range(1,5) yields 1
+	/// to 4, and Random.Range(1,3) yields 1 or 2.
 	/// </summary>
 	void LanzarSalvavidas(){	
-		int DispararSalvavidas =  Random.Range(1,4);
+		int DispararSalvavidas =  Random.Range(1,5);
 		if(DispararSalvavidas == 4 || DispararSalvavidas == 2){
 			int TipoSalvavida =  Random.Range(1,3);
 			if(TipoSalvavida!=1){
-				int cualPasador = Random.Range(1,4);
+				int cualPasador = Random.Range(1,5);
 				// FindGameObjectWithTag returns null when no object carries the tag, and
 				// GetComponent is then called on null.
 				LogicaSalvavidas script4 = GameObject.FindGameObjectWithTag("arbol1").GetComponent<LogicaSalvavidas>();									
@@ -730,7 +729,7 @@ public class LanzarPatos : MonoBehaviour {
 					break;					
 				}
 			}else{
-				int cualPasador = Random.Range(1,4);
+				int cualPasador = Random.Range(1,5);
 				LogicaSalvavidas script4 = GameObject.FindGameObjectWithTag("arbol1").GetComponent<LogicaSalvavidas>();									
 				switch(cualPasador){
 					case 1:
@@ -758,8 +757,8 @@ public class LanzarPatos : MonoBehaviour {
 	GameObject LanzarAveByProbabilidad(){
 		GameObject g = null;
 		// Random.Range with int arguments returns an int, and the upper bound is excluded, so the
-		// roll is a whole number from 1 to 99.
-		float probabilidad = Random.Range(1,100);
+		// roll is a whole number from 1 to 100.
+		float probabilidad = Random.Range(1,101);
 		switch(nivel_mapa){
 			case 1:
 				// The inner break leaves the switch as soon as a bird is created.

@@ -787,12 +787,12 @@ public class Mira : MonoBehaviour {
                 if (Input.GetMouseButtonDown(1))
                 {
                     xi_pc = Input.mousePosition.x;
+                    girar_pc = true;
                 }
                 // yi_pc is overwritten on every frame before the next frame's offset is taken, so
-                // the vertical rate follows per-frame movement. girar_pc is set on every frame, so
-                // the rotation runs even without a right-button press.
+                // the vertical rate follows per-frame movement. The view turns only from a
+                // right-button press until its release.
                 yi_pc = Input.mousePosition.y;
-                girar_pc = true;
                 //con el click central
                 if (Input.GetMouseButtonDown(2))
                 {
@@ -916,13 +916,13 @@ public class Mira : MonoBehaviour {
 
     void IncrementarTiempo()
     {
-        if (PlayerPrefs.GetFloat("sonido") == 1 && sonido_bala)
-            AudioSource.PlayClipAtPoint(sonido_bala, transform.position, volumen);
+        if (PlayerPrefs.GetFloat("sonido") == 1 && sonido_tiempo)
+            AudioSource.PlayClipAtPoint(sonido_tiempo, transform.position, volumen);
 
 
         // Each pickup adds 10 seconds, up to the level total, and the bar width is recalculated
         // from the remaining fraction. Example: 12 seconds left of 30 becomes 22, which is 22/30
-        // of the full width. This method plays sonido_bala.
+        // of the full width.
         float temporal = tiempo_actual + 10;
         if (temporal >= tiempo_total)
         {
@@ -944,10 +944,8 @@ public class Mira : MonoBehaviour {
 
     void IncrementarBalas()
     {
-        // This adds ammo but plays sonido_tiempo. The clips are the other way round from their
-        // names, as IncrementarTiempo shows.
-        if (PlayerPrefs.GetFloat("sonido") == 1 && sonido_tiempo)
-            AudioSource.PlayClipAtPoint(sonido_tiempo, transform.position, volumen);
+        if (PlayerPrefs.GetFloat("sonido") == 1 && sonido_bala)
+            AudioSource.PlayClipAtPoint(sonido_bala, transform.position, volumen);
 
         numero_balas = numero_balas + 10;
     }

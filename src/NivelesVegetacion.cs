@@ -8,15 +8,16 @@ public class NivelesVegetacion : MonoBehaviour
 	
 	void Start () 
 	{
-		// Only nivel values 1 and 2 have a case, and neither case assigns a skybox, so the scene's
-		// own skybox stays.
+		// Only nivel values 1 and 2 have a case; any other value leaves the scene's own skybox.
 		switch(nivel)
 		{
 		case 1:
 			//definición para el nivel 1
+			DefinicionNivel1();
 			break;
 		case 2:
 			//defición para el nivel 2
+			DefinicionNivel2();
 			break;
 		}
 	}
