@@ -1,5 +1,4 @@
 using System;
-using UnityEngine;
 
 // The start: does the engine's part. It builds the scenes in code, opens the main menu and runs the
 // frames between the player's actions, read one a line from standard input (see README.md).
