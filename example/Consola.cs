@@ -21,6 +21,18 @@ public class Consola
         this.salida = salida;
     }
 
+    /// <summary>
+    /// Opens the game as the engine does: the scenes registered, random seeded, the main menu loaded
+    /// and its first frame run, before the player can do anything.
+    /// </summary>
+    public void Abrir()
+    {
+        Escenas.Registrar();
+        UnityEngine.Random.InitState(1);
+        Ejecutar("cargar menu_principal");
+        Fotogramas(1);
+    }
+
     /// <summary>Runs one line; false once the run is over, by "fin" or by Application.Quit.</summary>
     public bool Ejecutar(string linea)
     {

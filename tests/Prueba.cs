@@ -9,8 +9,8 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Starts each test as the start does (the scenes registered, the same seed, the main menu open for
-/// a frame) and plays the player's lines through the start's own Consola.
+/// Opens the game for each test through the start's own Consola (Abrir) and plays the player's
+/// lines through it.
 /// </summary>
 public abstract class Prueba
 {
@@ -26,10 +26,8 @@ public abstract class Prueba
         PantallaDeAnuncios.Actual = null;
         PantallaDeAnuncios.FalloSiguiente = null;
         Time.timeScale = 1;
-        Escenas.Registrar();
-        UnityEngine.Random.InitState(1);
         consola = new Consola(salida);
-        Jugar("cargar menu_principal", "esperar 1");
+        consola.Abrir();
     }
 
     protected void Jugar(params string[] lineas)
