@@ -330,14 +330,14 @@ public class GameOver : MonoBehaviour {
 			string str_minutos = "00:00:00";
 
 
-			// A negative time is shown as zeros instead of the raw value.
+			// A negative time is shown as zeros; any other as hours, minutes and seconds.
 			if(tiempo_catual<0)
 			{
 				str_minutos = "00:00:00";
 			}
 			else
 			{
-				str_minutos = tiempo_catual.ToString();
+				str_minutos = System.TimeSpan.FromSeconds(tiempo_catual).ToString(@"hh\:mm\:ss");
 			}
 			GUI.Label(new Rect((a+(w_pato*7.7f)),b+(height_fondo*0.04f),w_pato*1.5f,50), str_minutos,textPuntos2 );
 			GUI.Label(new Rect((a+(w_pato*5.7f)),b+(height_fondo*0.14f),w_pato*1.5f,50), LanguageManager.GetText("key_arma"),textMarcador2 );

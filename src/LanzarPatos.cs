@@ -661,17 +661,17 @@ public class LanzarPatos : MonoBehaviour {
 	void Orientacion(float dirz, float diry,GameObject objPato){
 		if(dirz == 1){
 			if(diry == 1){
-				// Quaternion.rotation.z is a quaternion component, not an Euler angle.
-				objPato.transform.rotation = Quaternion.Euler(new Vector3(-15f, 280f, objPato.transform.rotation.z));
+				// The roll is kept as it is.
+				objPato.transform.rotation = Quaternion.Euler(new Vector3(-15f, 280f, objPato.transform.eulerAngles.z));
 			}else{
-				objPato.transform.rotation = Quaternion.Euler(new Vector3(15f, 280f, objPato.transform.rotation.z));
+				objPato.transform.rotation = Quaternion.Euler(new Vector3(15f, 280f, objPato.transform.eulerAngles.z));
 			}
 					
 		}else{
 			if(diry == 1){
-				objPato.transform.rotation = Quaternion.Euler(new Vector3(-15f, 255f, objPato.transform.rotation.z));
+				objPato.transform.rotation = Quaternion.Euler(new Vector3(-15f, 255f, objPato.transform.eulerAngles.z));
 			}else{
-				objPato.transform.rotation = Quaternion.Euler(new Vector3(15f, 255f, objPato.transform.rotation.z));
+				objPato.transform.rotation = Quaternion.Euler(new Vector3(15f, 255f, objPato.transform.eulerAngles.z));
 			}
 		}	
 	}

@@ -331,16 +331,13 @@ public class Mira : MonoBehaviour {
         //posicionamiento botones pausa y tutorial objetivo
         float relacion_btnPausa = ((float)btnPausar.height / (float)btnPausar.width);
         w_btnpausar = (11 * Screen.width) / 100;
-        // The height uses the fire button's aspect ratio and not relacion_btnPausa, so the pause
-        // texture is scaled to the fire button's proportions.
-        h_btnpausar = w_btnpausar * alto_btnDispara;
+        h_btnpausar = w_btnpausar * relacion_btnPausa;
         corx_btnpausar = Screen.width - w_btnpausar;
         cory_btnpausar = 0;
 
         relacion_btnPausa = ((float)fndObjetive.height / (float)fndObjetive.width);
         w_fndObjetive = (20 * Screen.width) / 100;
-        // The objective panel also uses the fire button's aspect ratio.
-        h_fndObjetive = w_fndObjetive * alto_btnDispara;
+        h_fndObjetive = w_fndObjetive * relacion_btnPausa;
         corx_fndObjetive = 0;
         cory_fndObjetive = 0;
 
@@ -363,9 +360,7 @@ public class Mira : MonoBehaviour {
         // Points per kill are 1, 3, 6 and 10. These match the coins added in the Incremetar*
         // methods. Example: 2 ducks and 1 phoenix give 2 + 10 = 12.
         total_puntos = num_patos * 1 + num_loros * 3 + num_tordos * 6 + num_fenix * 10;
-        // IsPausa is cleared on every frame before it is tested. The flag that Pausar() toggles
-        // therefore never stops this block or OnGUI.
-        IsPausa = false;
+        // While the flag that Pausar() toggles is set, this block and OnGUI stop.
         if (!IsPausa)
         {
             print("objetivo=" + objetivo_puntos + ": total puntos=" + total_puntos);
@@ -682,8 +677,9 @@ public class Mira : MonoBehaviour {
                     {
                         case 0:
                             // Ending the stroke saves the current angle as the base for the next
-                            // one. If the finger lifts over a button, none of this runs, and dirx,
-                            // diry and IsMove keep their stroke values.
+                            // one. A finger lifted over a button ends the stroke too, when it is the
+                            // only finger down, so that a second finger on a button leaves a drag
+                            // in progress alone.
                             IsMove = false;
                             dirx = 0;
                             marcax_aux = marcax;
@@ -695,8 +691,11 @@ public class Mira : MonoBehaviour {
                         case 1:
                             mensaje = "se solt boton";
                             boton_disparar = btnDisparar;
+                            if (Input.touches.Length == 1) goto case 0;
                             break;
                         case 2:
+                        case 3:
+                            if (Input.touches.Length == 1) goto case 0;
                             break;
                     }
                 }
@@ -716,8 +715,11 @@ public class Mira : MonoBehaviour {
                             break;
                         case 1:
                             mensaje = "se solt boton";
+                            if (Input.touches.Length == 1) goto case 0;
                             break;
                         case 2:
+                        case 3:
+                            if (Input.touches.Length == 1) goto case 0;
                             break;
                     }
                 }

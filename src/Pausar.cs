@@ -175,7 +175,7 @@ public class Pausar : MonoBehaviour {
 	
 	/// <summary>
 	/// Once set, EventoPausar ignores every pause or resume request, and nothing shown clears the
-	/// flag.
+	/// flag. It ignores them as well while the tutorial shows.
 	/// </summary>
 	void Terminado()
 	{
@@ -185,7 +185,7 @@ public class Pausar : MonoBehaviour {
 	//funcion para pausar o despausar el juego
 	public void EventoPausar()
 	{
-		if(IsTerminado==false)
+		if(IsTerminado==false && IsTurorial==false)
 		{
 			if(pauseEnabled==true)
 			{
@@ -208,19 +208,21 @@ public class Pausar : MonoBehaviour {
 	//da por terminado el tutorial
 	public void CerrarTutorial()
 	{
-		// pauseEnabled stays true after this, so the pause menu shows once the tutorial closes.
+		// pauseEnabled stays true after this, so the pause menu shows once the tutorial closes,
+		// and Mira, which took the tap that closed it, pauses with it.
 		IsTurorial=false;
+		GameObject.FindWithTag("jugador").GetComponent("Mira").SendMessage("Pausar");
 	}
 	
 	void Update ()
 	{
 		// Runs every frame while the tutorial is open, keeping the game frozen behind the overlay.
+		// Mira is not paused, as its pause button closes the tutorial.
 		if(IsTurorial == true)
 		{
 			pauseEnabled = true;
 			Time.timeScale = 0;
 			Cursor.visible = true;
-			GameObject.FindWithTag("jugador").GetComponent("Mira").SendMessage("Pausar");
 		}
 		if(IsTurorial==true)
 		{

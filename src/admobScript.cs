@@ -144,8 +144,8 @@ public class admobScript : MonoBehaviour
 	}
 
 	/// <summary>
-	/// valor 1 and 2 pick their own unit id; any other value uses the third. Each call builds a new
-	/// interstitial and attaches fresh handlers to it.
+	/// valor 1 and 2 pick their own unit id; any other value uses the third. Each call releases the
+	/// previous interstitial, builds a new one and attaches fresh handlers to it.
 	/// </summary>
 	private void RequestInterstitial(int valor)
 	{
@@ -162,6 +162,10 @@ public class admobScript : MonoBehaviour
 			id_publicidad = "Insertar Su ID aqui";
 		}
 
+		if(interstitial != null)
+		{
+			interstitial.Destroy();
+		}
 		interstitial = new InterstitialAd(id_publicidad);
 
 		// Callback llamado cuando un avizo fue cargado.

@@ -203,6 +203,11 @@ public class PruebasCaza : Prueba
         // From the limit, the way back turns at once.
         Jugar("arrastrar 500 400 400 400");
         Assert.Equal(56, Objeto("jugador").transform.eulerAngles.y, 2);
+
+        // A drag lifted over the fire button ends there too: the next one turns from where it left.
+        Jugar("arrastrar 980 600 1100 600", "arrastrar 500 400 550 400");
+        Assert.Equal(76.64, Objeto("jugador").transform.eulerAngles.y, 2);
+        Assert.Equal(0, Objeto("jugador").transform.eulerAngles.x, 2);
     }
 
     [Fact]
@@ -285,7 +290,8 @@ public class PruebasCaza : Prueba
         Assert.All(new[] { "para apuntar", "abajo a la derecha", "para cerrar la ayuda", "¡A cazar!" }, texto => Assert.Contains(texto, tutorial));
         Assert.Equal(0, Time.timeScale);
 
-        Jugar("tocar 1200 60");
+        // Escape leaves the tutorial as it is; the pause button still closes it.
+        Jugar("tecla escape", "tocar 1200 60");
         Assert.Equal(1, PlayerPrefs.GetInt("mostrar_tutorial"));
         string pausa = Pantalla();
         Assert.DoesNotContain("¡A cazar!", pausa);
@@ -293,7 +299,9 @@ public class PruebasCaza : Prueba
 
         Jugar("tocar 640 220");
         Assert.Equal(1, Time.timeScale);
-        Assert.DoesNotContain("Continuar", Pantalla());
+        string caza = Pantalla();
+        Assert.DoesNotContain("Continuar", caza);
+        Assert.Contains("imagen btnDisparar", caza);
     }
 
     [Fact]
@@ -301,10 +309,11 @@ public class PruebasCaza : Prueba
     {
         Cazar();
         AudioSource musica = Objeto("jugador").GetComponent<AudioSource>();
-        Jugar("tecla escape");
+        Jugar("tecla escape", "esperar 1");
         Assert.Equal(0, Time.timeScale);
         string pausa = Pantalla();
         Assert.All(new[] { "\"Continuar\"", "\"Sonido\"", "\"Salir del nivel\"" }, texto => Assert.Contains(texto, pausa));
+        Assert.DoesNotContain("btnDisparar", pausa);
 
         Jugar("tocar 640 340");
         Assert.Equal(0, PlayerPrefs.GetFloat("sonido"));
@@ -315,6 +324,7 @@ public class PruebasCaza : Prueba
 
         Jugar("tocar 640 220");
         Assert.Equal(1, Time.timeScale);
+        Assert.Contains("imagen btnDisparar", Pantalla());
         Jugar("tocar 1200 60");
         Assert.Equal(0, Time.timeScale);
         Jugar("tocar 640 455");

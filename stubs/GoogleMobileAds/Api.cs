@@ -64,6 +64,9 @@ namespace GoogleMobileAds.Api
             if (PantallaDeAnuncios.Actual == this) PantallaDeAnuncios.Actual = null;
         }
 
+        /// <summary>Releases the ad: it leaves the screen.</summary>
+        public void Destroy() => Hide();
+
         // The player taps the ad, leaves for the advertiser and comes back.
         internal void Clic()
         {
