@@ -129,8 +129,8 @@ public class DesiertoNiveles : MonoBehaviour {
         PuntoLuz1.GetComponent<Light>().range = 300;
         PuntoLuz2.GetComponent<Light>().range = 400;
 
-        // Only levels 1 and 3 place a tree; the instance reference is not used further.
-        GameObject arbolNuevo = (GameObject)Instantiate(arbol1,marca11.position,marca11.rotation);
+        // Only levels 1 and 3 place a tree.
+        Instantiate(arbol1,marca11.position,marca11.rotation);
                 
         // Stored so other scripts can find out whether the current stage has rain.
         PlayerPrefs.SetInt("is_lluvia", 0);
@@ -147,9 +147,9 @@ public class DesiertoNiveles : MonoBehaviour {
 
         // Rain, thunder and lightning are spawned at their own marker transforms; those markers
         // must be assigned for each stormy level.
-        GameObject lluviaNueva = (GameObject)Instantiate(lluvia, pos_lluvia.position, pos_lluvia.rotation);
-        GameObject truenoNuevo = (GameObject)Instantiate(trueno, pos_trueno.position, pos_trueno.rotation);
-        GameObject relampagoNuevo = (GameObject)Instantiate(relampago, pos_relampago.position, pos_relampago.rotation);  
+        Instantiate(lluvia, pos_lluvia.position, pos_lluvia.rotation);
+        Instantiate(trueno, pos_trueno.position, pos_trueno.rotation);
+        Instantiate(relampago, pos_relampago.position, pos_relampago.rotation);  
         PuntoLuz1.GetComponent<Light>().range = 20;
         PuntoLuz2.GetComponent<Light>().range = 20;
         PlayerPrefs.SetInt("is_lluvia", 1);
@@ -163,7 +163,7 @@ public class DesiertoNiveles : MonoBehaviour {
         PuntoLuz1.GetComponent<Light>().range = 300;
         PuntoLuz2.GetComponent<Light>().range = 400;
 
-        GameObject arbolNuevo = (GameObject)Instantiate(arbol3, marca5.position, marca5.rotation);
+        Instantiate(arbol3, marca5.position, marca5.rotation);
         PlayerPrefs.SetInt("is_lluvia", 0);
     }
 
@@ -172,9 +172,9 @@ public class DesiertoNiveles : MonoBehaviour {
 
         RenderSettings.skybox = cielo9;
         fondo_plano.GetComponent<Renderer>().material.mainTexture = desierto_2;
-        GameObject lluviaNueva = (GameObject)Instantiate(lluvia, pos_lluvia.position, pos_lluvia.rotation);
-        GameObject truenoNuevo = (GameObject)Instantiate(trueno, pos_trueno.position, pos_trueno.rotation);
-        GameObject relampagoNuevo = (GameObject)Instantiate(relampago, pos_relampago.position, pos_relampago.rotation);  
+        Instantiate(lluvia, pos_lluvia.position, pos_lluvia.rotation);
+        Instantiate(trueno, pos_trueno.position, pos_trueno.rotation);
+        Instantiate(relampago, pos_relampago.position, pos_relampago.rotation);  
         PuntoLuz1.GetComponent<Light>().range = 20;
         PuntoLuz2.GetComponent<Light>().range = 20;
         PlayerPrefs.SetInt("is_lluvia", 1);
@@ -195,9 +195,9 @@ public class DesiertoNiveles : MonoBehaviour {
     {
         RenderSettings.skybox = cielo6;
         fondo_plano.GetComponent<Renderer>().material.mainTexture = desierto_3;
-        GameObject lluviaNueva = (GameObject)Instantiate(lluvia, pos_lluvia.position, pos_lluvia.rotation);
-        GameObject truenoNuevo = (GameObject)Instantiate(trueno, pos_trueno.position, pos_trueno.rotation);
-        GameObject relampagoNuevo = (GameObject)Instantiate(relampago, pos_relampago.position, pos_relampago.rotation);  
+        Instantiate(lluvia, pos_lluvia.position, pos_lluvia.rotation);
+        Instantiate(trueno, pos_trueno.position, pos_trueno.rotation);
+        Instantiate(relampago, pos_relampago.position, pos_relampago.rotation);  
         PuntoLuz1.GetComponent<Light>().range = 20;
         PuntoLuz2.GetComponent<Light>().range = 20;
         PlayerPrefs.SetInt("is_lluvia", 1);
@@ -218,9 +218,9 @@ public class DesiertoNiveles : MonoBehaviour {
     {
         RenderSettings.skybox = cielo10;
         fondo_plano.GetComponent<Renderer>().material.mainTexture = desierto_4;
-        GameObject lluviaNueva = (GameObject)Instantiate(lluvia, pos_lluvia.position, pos_lluvia.rotation);
-        GameObject truenoNuevo = (GameObject)Instantiate(trueno, pos_trueno.position, pos_trueno.rotation);
-        GameObject relampagoNuevo = (GameObject)Instantiate(relampago, pos_relampago.position, pos_relampago.rotation);  
+        Instantiate(lluvia, pos_lluvia.position, pos_lluvia.rotation);
+        Instantiate(trueno, pos_trueno.position, pos_trueno.rotation);
+        Instantiate(relampago, pos_relampago.position, pos_relampago.rotation);  
         PuntoLuz1.GetComponent<Light>().range = 20;
         PuntoLuz2.GetComponent<Light>().range = 20;
         PlayerPrefs.SetInt("is_lluvia", 1);
@@ -241,9 +241,9 @@ public class DesiertoNiveles : MonoBehaviour {
     {
         RenderSettings.skybox = cielo8;
         fondo_plano.GetComponent<Renderer>().material.mainTexture = desierto_5;
-        GameObject lluviaNueva = (GameObject)Instantiate(lluvia, pos_lluvia.position, pos_lluvia.rotation);
-        GameObject truenoNuevo = (GameObject)Instantiate(trueno, pos_trueno.position, pos_trueno.rotation);
-        GameObject relampagoNuevo = (GameObject)Instantiate(relampago, pos_relampago.position, pos_relampago.rotation);  
+        Instantiate(lluvia, pos_lluvia.position, pos_lluvia.rotation);
+        Instantiate(trueno, pos_trueno.position, pos_trueno.rotation);
+        Instantiate(relampago, pos_relampago.position, pos_relampago.rotation);  
         PuntoLuz1.GetComponent<Light>().range = 20;
         PuntoLuz2.GetComponent<Light>().range = 20;
         PlayerPrefs.SetInt("is_lluvia", 1);

@@ -132,9 +132,9 @@ void Disparar()
 	
 	//Instanciar Bala
 	GameObject clone;
-	clone=(GameObject)Instantiate(mirafaga,PosicionRafaga.transform.position, PosicionRafaga.transform.rotation);
+	clone=Instantiate(mirafaga,PosicionRafaga.transform.position, PosicionRafaga.transform.rotation);
 	
-	Rigidbody instantiatedProjectile = (Rigidbody) Instantiate(mibala, PosicionRafaga.position, PosicionRafaga.rotation);
+	Rigidbody instantiatedProjectile = Instantiate(mibala, PosicionRafaga.position, PosicionRafaga.rotation);
 
 	// TransformDirection uses this object's forward, not PosicionRafaga's, so the bullet flies
 	// where this transform points.

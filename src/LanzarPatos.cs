@@ -763,76 +763,76 @@ public class LanzarPatos : MonoBehaviour {
 			case 1:
 				// The inner break leaves the switch as soon as a bird is created.
 				if(probabilidad>0 && probabilidad<=70){
-					g = (GameObject) Instantiate(ClassPato, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassPato, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}else if(probabilidad>70 && probabilidad<=85){
-					g = (GameObject) Instantiate(ClassLoro, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassLoro, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}else if(probabilidad>85 && probabilidad<=99){
-					g = (GameObject) Instantiate(ClassTordo, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassTordo, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}else if(probabilidad>99 && probabilidad<=100){
-					g = (GameObject) Instantiate(ClassFenix, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassFenix, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}			
 				break;
 			case 2:
 				if(probabilidad>0 && probabilidad<=60){
-					g = (GameObject) Instantiate(ClassPato, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassPato, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}else if(probabilidad>60 && probabilidad<=80){
-					g = (GameObject) Instantiate(ClassLoro, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassLoro, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}else if(probabilidad>80 && probabilidad<=95){
-					g = (GameObject) Instantiate(ClassTordo, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassTordo, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}else if(probabilidad>95 && probabilidad<=100){
-					g = (GameObject) Instantiate(ClassFenix, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassFenix, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}			
 				break;
 			case 3:
 				if(probabilidad>0 && probabilidad<=45){
-					g = (GameObject) Instantiate(ClassPato, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassPato, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}else if(probabilidad>45 && probabilidad<=70){
-					g = (GameObject) Instantiate(ClassLoro, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassLoro, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}else if(probabilidad>70 && probabilidad<=90){
-					g = (GameObject) Instantiate(ClassTordo, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassTordo, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}else if(probabilidad>90 && probabilidad<=100){
-					g = (GameObject) Instantiate(ClassFenix, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassFenix, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}			
 				break;
 			case 4:
 				if(probabilidad>0 && probabilidad<=30){
-					g = (GameObject) Instantiate(ClassPato, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassPato, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}else if(probabilidad>30 && probabilidad<=60){
-					g = (GameObject) Instantiate(ClassLoro, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassLoro, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}else if(probabilidad>60 && probabilidad<=80){
-					g = (GameObject) Instantiate(ClassTordo, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassTordo, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}else if(probabilidad>80 && probabilidad<=100){
-					g = (GameObject) Instantiate(ClassFenix, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassFenix, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}			
 				break;
 			case 5:
 				if(probabilidad>0 && probabilidad<=25){
-					g = (GameObject) Instantiate(ClassPato, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassPato, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}else if(probabilidad>25 && probabilidad<=50){
-					g = (GameObject) Instantiate(ClassLoro, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassLoro, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}else if(probabilidad>50 && probabilidad<=75){
-					g = (GameObject) Instantiate(ClassTordo, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassTordo, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}else if(probabilidad>75 && probabilidad<=100){
-					g = (GameObject) Instantiate(ClassFenix, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
+					g = Instantiate(ClassFenix, PuntoPartida.transform.position, PuntoPartida.transform.rotation);
 					break;
 				}			
 				break;

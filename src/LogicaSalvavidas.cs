@@ -27,19 +27,19 @@ public class LogicaSalvavidas : MonoBehaviour
         // holding a key drops one crate.
         if (Input.GetKeyDown(KeyCode.F)) //LANZAR CAJA TIEMPO
         {
-            GameObject CajaTiempoIns = Instantiate (CajaTiempo,PuntoSalvavidas1.transform.position,PuntoSalvavidas1.transform.rotation);
+            Instantiate (CajaTiempo,PuntoSalvavidas1.transform.position,PuntoSalvavidas1.transform.rotation);
         }
         if (Input.GetKeyDown(KeyCode.G)) //LANZAR CAJA TIEMPO
         {
-            GameObject CajaTiempoIns = Instantiate(CajaTiempo, PuntoSalvavidas2.transform.position, PuntoSalvavidas2.transform.rotation);
+            Instantiate(CajaTiempo, PuntoSalvavidas2.transform.position, PuntoSalvavidas2.transform.rotation);
         }
         if (Input.GetKeyDown(KeyCode.H)) //LANZAR CAJA TIEMPO
         {
-            GameObject CajaTiempoIns = Instantiate(CajaTiempo, PuntoSalvavidas3.transform.position, PuntoSalvavidas3.transform.rotation);
+            Instantiate(CajaTiempo, PuntoSalvavidas3.transform.position, PuntoSalvavidas3.transform.rotation);
         }
         if (Input.GetKeyDown(KeyCode.J)) //LANZAR CAJA TIEMPO
         {
-            GameObject CajaTiempoIns = Instantiate(CajaTiempo, PuntoSalvavidas4.transform.position, PuntoSalvavidas4.transform.rotation);
+            Instantiate(CajaTiempo, PuntoSalvavidas4.transform.position, PuntoSalvavidas4.transform.rotation);
         }
     }
 
@@ -49,22 +49,22 @@ public class LogicaSalvavidas : MonoBehaviour
     /// </summary>
     void LanzarTiempo1()
     {
-        GameObject CajaTiempoIns = Instantiate(CajaTiempo, PuntoSalvavidas1.transform.position, PuntoSalvavidas1.transform.rotation);
+        Instantiate(CajaTiempo, PuntoSalvavidas1.transform.position, PuntoSalvavidas1.transform.rotation);
     }
 
     void LanzarTiempo2()
     {
-        GameObject CajaTiempoIns = Instantiate(CajaTiempo, PuntoSalvavidas2.transform.position, PuntoSalvavidas2.transform.rotation);
+        Instantiate(CajaTiempo, PuntoSalvavidas2.transform.position, PuntoSalvavidas2.transform.rotation);
     }
 
     void LanzarTiempo3()
     {
-        GameObject CajaTiempoIns = Instantiate(CajaTiempo, PuntoSalvavidas3.transform.position, PuntoSalvavidas3.transform.rotation);
+        Instantiate(CajaTiempo, PuntoSalvavidas3.transform.position, PuntoSalvavidas3.transform.rotation);
     }
 
     void LanzarTiempo4()
     {
-        GameObject CajaTiempoIns = Instantiate(CajaTiempo, PuntoSalvavidas4.transform.position, PuntoSalvavidas4.transform.rotation);
+        Instantiate(CajaTiempo, PuntoSalvavidas4.transform.position, PuntoSalvavidas4.transform.rotation);
     }
 
     /// <summary>
@@ -73,21 +73,21 @@ public class LogicaSalvavidas : MonoBehaviour
     /// </summary>
     void LanzarBala1()
     {
-        GameObject CajaBalasIns = Instantiate(CajaBalas, PuntoSalvavidas1.transform.position, PuntoSalvavidas1.transform.rotation);
+        Instantiate(CajaBalas, PuntoSalvavidas1.transform.position, PuntoSalvavidas1.transform.rotation);
     }
 
     void LanzarBala2()
     {
-        GameObject CajaBalasIns = Instantiate(CajaBalas, PuntoSalvavidas2.transform.position, PuntoSalvavidas2.transform.rotation);
+        Instantiate(CajaBalas, PuntoSalvavidas2.transform.position, PuntoSalvavidas2.transform.rotation);
     }
 
     void LanzarBala3()
     {
-        GameObject CajaBalasIns = Instantiate(CajaBalas, PuntoSalvavidas3.transform.position, PuntoSalvavidas3.transform.rotation);
+        Instantiate(CajaBalas, PuntoSalvavidas3.transform.position, PuntoSalvavidas3.transform.rotation);
     }
 
     void LanzarBala4()
     {
-        GameObject CajaBalasIns = Instantiate(CajaBalas, PuntoSalvavidas4.transform.position, PuntoSalvavidas4.transform.rotation);
+        Instantiate(CajaBalas, PuntoSalvavidas4.transform.position, PuntoSalvavidas4.transform.rotation);
     }
 }

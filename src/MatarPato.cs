@@ -43,7 +43,7 @@ public class MatarPato : MonoBehaviour
             Mira script = GameObject.FindGameObjectWithTag("jugador").GetComponent<Mira>();
             // The message name must match the method on Mira exactly, spelling included.
             script.SendMessage("IncremetarNumPato");
-            GameObject sangreIns = (GameObject)Instantiate(sangre, transform.position, transform.rotation);
+            GameObject sangreIns = Instantiate(sangre, transform.position, transform.rotation);
             // The blood effect removes itself after 0.9 seconds so copies do not pile up.
             Destroy(sangreIns, 0.9f);
             LanzarPatos script2 = GameObject.FindGameObjectWithTag("terreno").GetComponent<LanzarPatos>();

@@ -167,52 +167,52 @@ public class Mira : MonoBehaviour {
                 mira = mira1;
                 // The weapon is spawned at its marker and made a child of this transform, so it
                 // turns together with the aim. Weapons 6 to 10 reuse crosshairs 1 to 5.
-                GameObject b = (GameObject)Instantiate(Pistola1, Pos_Pistola1.transform.position, Pos_Pistola1.transform.rotation);
+                GameObject b = Instantiate(Pistola1, Pos_Pistola1.transform.position, Pos_Pistola1.transform.rotation);
                 b.transform.parent = this.transform;
                 break;
             case 2:
                 mira = mira2;
-                GameObject q = (GameObject)Instantiate(Pistola2, Pos_Pistola2.transform.position, Pos_Pistola2.transform.rotation);
+                GameObject q = Instantiate(Pistola2, Pos_Pistola2.transform.position, Pos_Pistola2.transform.rotation);
                 q.transform.parent = this.transform;
                 break;
             case 3:
                 mira = mira3;
-                GameObject q1 = (GameObject)Instantiate(Pistola3, Pos_Pistola3.transform.position, Pos_Pistola3.transform.rotation);
+                GameObject q1 = Instantiate(Pistola3, Pos_Pistola3.transform.position, Pos_Pistola3.transform.rotation);
                 q1.transform.parent = this.transform;
                 break;
             case 4:
                 mira = mira4;
-                GameObject u = (GameObject)Instantiate(Pistola4, Pos_Pistola4.transform.position, Pos_Pistola4.transform.rotation);
+                GameObject u = Instantiate(Pistola4, Pos_Pistola4.transform.position, Pos_Pistola4.transform.rotation);
                 u.transform.parent = this.transform;
                 break;
             case 5:
                 mira = mira5;
-                GameObject o = (GameObject)Instantiate(Pistola5, Pos_Pistola5.transform.position, Pos_Pistola5.transform.rotation);
+                GameObject o = Instantiate(Pistola5, Pos_Pistola5.transform.position, Pos_Pistola5.transform.rotation);
                 o.transform.parent = this.transform;
                 break;
             case 6:
                 mira = mira1;
-                GameObject b6 = (GameObject)Instantiate(Pistola6, Pos_Pistola6.transform.position, Pos_Pistola6.transform.rotation);
+                GameObject b6 = Instantiate(Pistola6, Pos_Pistola6.transform.position, Pos_Pistola6.transform.rotation);
                 b6.transform.parent = this.transform;
                 break;
             case 7:
                 mira = mira2;
-                GameObject q7 = (GameObject)Instantiate(Pistola7, Pos_Pistola7.transform.position, Pos_Pistola7.transform.rotation);
+                GameObject q7 = Instantiate(Pistola7, Pos_Pistola7.transform.position, Pos_Pistola7.transform.rotation);
                 q7.transform.parent = this.transform;
                 break;
             case 8:
                 mira = mira3;
-                GameObject q8 = (GameObject)Instantiate(Pistola8, Pos_Pistola8.transform.position, Pos_Pistola8.transform.rotation);
+                GameObject q8 = Instantiate(Pistola8, Pos_Pistola8.transform.position, Pos_Pistola8.transform.rotation);
                 q8.transform.parent = this.transform;
                 break;
             case 9:
                 mira = mira4;
-                GameObject u9 = (GameObject)Instantiate(Pistola9, Pos_Pistola9.transform.position, Pos_Pistola9.transform.rotation);
+                GameObject u9 = Instantiate(Pistola9, Pos_Pistola9.transform.position, Pos_Pistola9.transform.rotation);
                 u9.transform.parent = this.transform;
                 break;
             case 10:
                 mira = mira5;
-                GameObject o10 = (GameObject)Instantiate(Pistola10, Pos_Pistola10.transform.position, Pos_Pistola10.transform.rotation);
+                GameObject o10 = Instantiate(Pistola10, Pos_Pistola10.transform.position, Pos_Pistola10.transform.rotation);
                 o10.transform.parent = this.transform;
                 break;
         }

@@ -61,7 +61,7 @@ public class Salvavidas : MonoBehaviour
 		{
 			Mira mira = GameObject.FindGameObjectWithTag("jugador").GetComponent<Mira>() ;
 			mira.SendMessage("IncrementarBalas");
-			GameObject exp=(GameObject ) Instantiate(explosion,transform.position, transform.rotation);
+			GameObject exp=Instantiate(explosion,transform.position, transform.rotation);
 			Destroy(gameObject);
 			Destroy(exp,0.9f);
 		}
@@ -69,7 +69,7 @@ public class Salvavidas : MonoBehaviour
 		{
 			Mira mira = GameObject.FindGameObjectWithTag("jugador").GetComponent<Mira>() ;
 			mira.SendMessage("IncrementarTiempo");
-			GameObject exp=(GameObject ) Instantiate(explosion,transform.position, transform.rotation);
+			GameObject exp=Instantiate(explosion,transform.position, transform.rotation);
 			Destroy(gameObject);
 			Destroy(exp,0.9f);
 		}
