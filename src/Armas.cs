@@ -220,85 +220,85 @@ private bool Desbloquear(int i){
 		// horizontally. For example, a 2:1 image on a 1920x1080 screen is 2160 wide, so px_fondo =
 		// (1920-2160)/2 = -120.
 		float fondoaspect = (float)(fondo.width) / (float)(fondo.height);
-		h_fondo = (float)(Screen.height) * 1.0f;
-		w_fondo = (float)(h_fondo * fondoaspect);
+		h_fondo = Screen.height * 1.0f;
+		w_fondo = h_fondo * fondoaspect;
 		px_fondo = (Screen.width - w_fondo)/2;
 		py_fondo = 0;
 		
 		fondoaspect = (float)(marco.width) / (float)(marco.height);
-		w_marco = (float)(w_fondo)*0.85f;
-		h_marco = (float)(w_marco / fondoaspect);
-		px_marco = (float)(px_fondo) + ((w_fondo -w_marco) / 2);
-		py_marco = (float)(py_fondo) + ((float)h_fondo)*0.06f;
+		w_marco = w_fondo*0.85f;
+		h_marco = w_marco / fondoaspect;
+		px_marco = px_fondo + ((w_fondo -w_marco) / 2);
+		py_marco = py_fondo + h_fondo*0.06f;
 		
 		
 		// q is the top of the strip area just below the frame, and alto_reg is the height left
 		// beneath it.
-		q = py_marco + h_marco + ((float)h_fondo)*0.01f;
+		q = py_marco + h_marco + h_fondo*0.01f;
 		alto_reg = h_fondo - q;
 				
 		float escala_general1 = 0.7f;
 	
 		float a_arm_b1 =  (float)(arm_b1.width) / (float)(arm_b1.height);
-		h_arm_b1 = (float)(h_fondo) * escala_general1;
-		w_arm_b1 = (float)(h_arm_b1) * a_arm_b1;
+		h_arm_b1 = h_fondo * escala_general1;
+		w_arm_b1 = h_arm_b1 * a_arm_b1;
 		
 		float a_arm_b2 =  (float)(arm_b2.width) / (float)(arm_b2.height);
-		h_arm_b2 = (float)(h_fondo) * escala_general1;
-		w_arm_b2 = (float)(h_arm_b2) *  a_arm_b2;
+		h_arm_b2 = h_fondo * escala_general1;
+		w_arm_b2 = h_arm_b2 *  a_arm_b2;
 				
 		float a_arm_b3 =  (float)(arm_b3.width) / (float)(arm_b3.height);
-		h_arm_b3 = (float)(h_fondo) * escala_general1;
-		w_arm_b3 = (float)(h_arm_b3) *  a_arm_b3;
+		h_arm_b3 = h_fondo * escala_general1;
+		w_arm_b3 = h_arm_b3 *  a_arm_b3;
 	
 		float a_arm_b4 =  (float)(arm_b4.width) / (float)(arm_b4.height);
-		h_arm_b4 = (float)(h_fondo) * escala_general1;
-		w_arm_b4 = (float)(h_arm_b4) *  a_arm_b4;
+		h_arm_b4 = h_fondo * escala_general1;
+		w_arm_b4 = h_arm_b4 *  a_arm_b4;
 		
 		float a_arm_b5 =  (float)(arm_b5.width) / (float)(arm_b5.height);
-		h_arm_b5 = (float)(h_fondo) * escala_general1;
-		w_arm_b5 = (float)(h_arm_b5) *  a_arm_b5;
+		h_arm_b5 = h_fondo * escala_general1;
+		w_arm_b5 = h_arm_b5 *  a_arm_b5;
 		
 		float a_arm_b6 =  (float)(arm_b6.width) / (float)(arm_b6.height);
-		h_arm_b6 = (float)(h_fondo) * escala_general1;
-		w_arm_b6 = (float)(h_arm_b6) * a_arm_b6;
+		h_arm_b6 = h_fondo * escala_general1;
+		w_arm_b6 = h_arm_b6 * a_arm_b6;
 		
 		float a_arm_b7 =  (float)(arm_b7.width) / (float)(arm_b7.height);
-		h_arm_b7 = (float)(h_fondo) * escala_general1;
-		w_arm_b7 = (float)(h_arm_b7) * a_arm_b7;
+		h_arm_b7 = h_fondo * escala_general1;
+		w_arm_b7 = h_arm_b7 * a_arm_b7;
 		
 		float a_arm_b8 =  (float)(arm_b8.width) / (float)(arm_b8.height);
-		h_arm_b8 = (float)(h_fondo) * escala_general1;
-		w_arm_b8 = (float)(h_arm_b8) *  a_arm_b8;
+		h_arm_b8 = h_fondo * escala_general1;
+		w_arm_b8 = h_arm_b8 *  a_arm_b8;
 		
 		float a_arm_b9 =  (float)(arm_b9.width) / (float)(arm_b9.height);
-		h_arm_b9 = (float)(h_fondo) * escala_general1;
-		w_arm_b9 = (float)(h_arm_b9) * a_arm_b9;
+		h_arm_b9 = h_fondo * escala_general1;
+		w_arm_b9 = h_arm_b9 * a_arm_b9;
 		
 		float a_arm_b10 =  (float)(arm_b10.width) / (float)(arm_b10.height);
-		h_arm_b10 = (float)(h_fondo) * escala_general1;
-		w_arm_b10 = (float)(h_arm_b10) * a_arm_b10;
+		h_arm_b10 = h_fondo * escala_general1;
+		w_arm_b10 = h_arm_b10 * a_arm_b10;
 		
 		
-		tamaño_textTitulo = (int)( (float)(h_fondo) * 0.06f);
+		tamaño_textTitulo = (int)( h_fondo * 0.06f);
 		textTitulo = new GUIStyle ();
 		textTitulo.normal.textColor = Color.red;
 		textTitulo.alignment=TextAnchor.UpperLeft;
 		textTitulo.fontSize = tamaño_textTitulo;
 		
-		tamaño_textTitulo2 = (int)( (float)(h_fondo) * 0.04f);
+		tamaño_textTitulo2 = (int)( h_fondo * 0.04f);
 		textTitulo2 = new GUIStyle ();
 		textTitulo2.normal.textColor = Color.white;
 		textTitulo2.alignment=TextAnchor.UpperLeft;
 		textTitulo2.fontSize = tamaño_textTitulo2;
 		
-		tamaño_textTitulo3 = (int)( (float)(h_fondo) * 0.04f);
+		tamaño_textTitulo3 = (int)( h_fondo * 0.04f);
 		textTitulo3 = new GUIStyle ();
 		textTitulo3.normal.textColor = Color.red;
 		textTitulo3.alignment=TextAnchor.UpperLeft;
 		textTitulo3.fontSize = tamaño_textTitulo3;
 		
-		tamaño_textMarcador = (int)( (float)(h_fondo) * 0.03f);
+		tamaño_textMarcador = (int)( h_fondo * 0.03f);
 		textMarcador = new GUIStyle ();
 		textMarcador.normal.textColor = Color.gray;
 		textMarcador.alignment=TextAnchor.UpperCenter;
@@ -309,7 +309,7 @@ private bool Desbloquear(int i){
 		textMarcador_h.alignment=TextAnchor.UpperCenter;
 		textMarcador_h.fontSize = tamaño_textMarcador;
 		
-		tamaño_textItems = (int)( (float)(h_fondo) * 0.025f);
+		tamaño_textItems = (int)( h_fondo * 0.025f);
 		textItems = new GUIStyle ();
 		textItems.normal.textColor = Color.gray;
 		textItems.alignment=TextAnchor.MiddleCenter;
@@ -321,19 +321,19 @@ private bool Desbloquear(int i){
 		textItems_h.fontSize = tamaño_textItems;
 		
 		float a_btncomprar =  (float)(btncomprar.width) / (float)(btncomprar.height);
-		w_btncomprar =  (float)(w_fondo) * 0.25f;
-		h_btncomprar =  (float)(w_btncomprar) / a_btncomprar;
-		cor_btncomprar_x1 = (float)(Screen.width) * 0.33f - (float)(w_btncomprar) / 2;
-		cor_btncomprar_x2 = (float)(Screen.width) * 0.66f - (float)(w_btncomprar) / 2;
-		cor_btncomprar_y = (float)(Screen.height) * 0.5f;
+		w_btncomprar =  w_fondo * 0.25f;
+		h_btncomprar =  w_btncomprar / a_btncomprar;
+		cor_btncomprar_x1 = Screen.width * 0.33f - w_btncomprar / 2;
+		cor_btncomprar_x2 = Screen.width * 0.66f - w_btncomprar / 2;
+		cor_btncomprar_y = Screen.height * 0.5f;
 		
 		textObjetive = new GUIStyle();
-		textObjetive.fontSize = (int)((float)(Screen.height) * 0.06f);
+		textObjetive.fontSize = (int)(Screen.height * 0.06f);
 		textObjetive.alignment = TextAnchor.UpperCenter;
 		textObjetive.normal.textColor = Color.white;
 		
 		 textButons = new GUIStyle ();
-		textButons.fontSize = (int)((float)(Screen.height) * 0.045f);
+		textButons.fontSize = (int)(Screen.height * 0.045f);
 		textButons.font = mi_fuente;
 		textButons.alignment = TextAnchor.UpperCenter;
 		textButons.normal.textColor = Color.white;
@@ -345,8 +345,8 @@ private bool Desbloquear(int i){
 		// Each page is 2s+b of margin, then four cells of width a with s between them, then
 		// another 2s+b of margin. So a = (w_fondo - 7s - 2b) / 4. For example, with w_fondo =
 		// 1000: s = 30, b = 50, a = (1000-210-100)/4 = 172.5.
-		p = (float)(h_fondo) * 0.03f; s = w_fondo * 0.03f; b = w_fondo * 0.05f;
-		a = (w_fondo - 7*s - 2*b) / 4; 	h = (float)(h_fondo) - nivel - 2*p;
+		p = h_fondo * 0.03f; s = w_fondo * 0.03f; b = w_fondo * 0.05f;
+		a = (w_fondo - 7*s - 2*b) / 4; 	h = h_fondo - nivel - 2*p;
 	
 		
 		// All cells share arm_b1's aspect ratio for their height, whichever weapon they show.
@@ -366,7 +366,7 @@ private bool Desbloquear(int i){
 		
 		inicio = ancla;
 		
-		tamaño_fuente_nombres=(int)((float)(Screen.height) * 0.02f);
+		tamaño_fuente_nombres=(int)(Screen.height * 0.02f);
 		fuente_nombres_armas = new GUIStyle();
 		fuente_nombres_armas.fontSize = (int)tamaño_fuente_nombres;
 		fuente_nombres_armas.alignment = TextAnchor.UpperCenter;
@@ -744,12 +744,12 @@ void Update() {
 		GUI.DrawTexture(new Rect(px_fondo,py_fondo,w_fondo,h_fondo),fondo);
 		GUI.DrawTexture(new Rect(px_marco,py_marco,w_marco,h_marco),marco);
 		// The equipped weapon's large picture.
-		GUI.DrawTexture(new Rect(px_fondo + (float)(w_fondo)*0.1f,py_fondo + (float)(h_fondo)*0.04f,w_arm_b6,h_arm_b6),mi_arma_roja);
+		GUI.DrawTexture(new Rect(px_fondo + w_fondo*0.1f,py_fondo + h_fondo*0.04f,w_arm_b6,h_arm_b6),mi_arma_roja);
 		
-		GUI.Label(new Rect(px_fondo + (float)(w_fondo)*0.15f,py_fondo + (float)(h_fondo)*0.1f,100,100), LanguageManager.GetText("key_armas"), textTitulo);
-		GUI.Label(new Rect(px_fondo + (float)(w_fondo)*0.612f,py_fondo + (float)(h_fondo)*0.42f,100,100),nombre , textTitulo3);
-		GUI.Label(new Rect(px_fondo + (float)(w_fondo)*0.745f,py_fondo + (float)(h_fondo)*0.55f,100,100),num_balas.ToString() , textTitulo2);
-	    GUI.Label(new Rect(px_fondo + (float)(w_fondo)*0.852f,py_fondo + (float)(h_fondo)*0.55f,100,100),num_monedas.ToString() , textTitulo2);
+		GUI.Label(new Rect(px_fondo + w_fondo*0.15f,py_fondo + h_fondo*0.1f,100,100), LanguageManager.GetText("key_armas"), textTitulo);
+		GUI.Label(new Rect(px_fondo + w_fondo*0.612f,py_fondo + h_fondo*0.42f,100,100),nombre , textTitulo3);
+		GUI.Label(new Rect(px_fondo + w_fondo*0.745f,py_fondo + h_fondo*0.55f,100,100),num_balas.ToString() , textTitulo2);
+	    GUI.Label(new Rect(px_fondo + w_fondo*0.852f,py_fondo + h_fondo*0.55f,100,100),num_monedas.ToString() , textTitulo2);
 		
 		// The arrow textures are drawn swapped relative to their names. The hit areas in
 		// Sensibilidad follow the drawn positions, not the texture names.
@@ -766,99 +766,99 @@ void Update() {
 		// equip, so a change in one place has to be copied to the other.
 		GUI.DrawTexture(new Rect(x1,nivel + tamaño_fuente_nombres/2,a,alto_arma),mi_arm1);
 		GUI.Label(new Rect((x1),nivel,a,tamaño_fuente_nombres),"25MM",fuente_nombres_armas);
-		GUI.DrawTexture(new Rect(x1+(float)a*0.55f,q+(float)(h_fondo)*0.196f,w_moneda,h_moneda),moneda);
-	    GUI.DrawTexture(new Rect(x1+(float)a*0.03f,q+(float)(h_fondo)*0.200f+(float)((float)h_fondo)*0.006f,w_bala,h_bala),bala);
-		GUI.Label(new Rect(x1+(float)a*0.29f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"40",textItems);
-		GUI.Label(new Rect(x1+(float)a*0.72f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"0",textItems);
+		GUI.DrawTexture(new Rect(x1+a*0.55f,q+h_fondo*0.196f,w_moneda,h_moneda),moneda);
+	    GUI.DrawTexture(new Rect(x1+a*0.03f,q+h_fondo*0.200f+h_fondo*0.006f,w_bala,h_bala),bala);
+		GUI.Label(new Rect(x1+a*0.29f,q+h_fondo*0.191f+h_fondo*0.006f,a*0.26f,h_moneda),"40",textItems);
+		GUI.Label(new Rect(x1+a*0.72f,q+h_fondo*0.191f+h_fondo*0.006f,a*0.26f,h_moneda),"0",textItems);
 		
 		GUI.DrawTexture(new Rect(x2,nivel + tamaño_fuente_nombres/2,a,alto_arma),mi_arm2);
 		GUI.Label(new Rect((x2),nivel,a,tamaño_fuente_nombres),"37MM",fuente_nombres_armas);
-		GUI.DrawTexture(new Rect(x2+(float)a*0.55f,q+(float)(h_fondo)*0.196f,w_moneda,h_moneda),moneda);
-	    GUI.DrawTexture(new Rect(x2+(float)a*0.03f,q+(float)(h_fondo)*0.200f+(float)((float)h_fondo)*0.006f,w_bala,h_bala),bala);
-		GUI.Label(new Rect(x2+(float)a*0.29f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"50",textItems);
-		GUI.Label(new Rect(x2+(float)a*0.72f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"150",textItems);
+		GUI.DrawTexture(new Rect(x2+a*0.55f,q+h_fondo*0.196f,w_moneda,h_moneda),moneda);
+	    GUI.DrawTexture(new Rect(x2+a*0.03f,q+h_fondo*0.200f+h_fondo*0.006f,w_bala,h_bala),bala);
+		GUI.Label(new Rect(x2+a*0.29f,q+h_fondo*0.191f+h_fondo*0.006f,a*0.26f,h_moneda),"50",textItems);
+		GUI.Label(new Rect(x2+a*0.72f,q+h_fondo*0.191f+h_fondo*0.006f,a*0.26f,h_moneda),"150",textItems);
 		
 		GUI.DrawTexture(new Rect(x3,nivel + tamaño_fuente_nombres/2,a,alto_arma),mi_arm3);
 		GUI.Label(new Rect((x3),nivel,a,tamaño_fuente_nombres),"H&K MP5 A2",fuente_nombres_armas);
-		GUI.DrawTexture(new Rect(x3+(float)a*0.55f,q+(float)(h_fondo)*0.196f,w_moneda,h_moneda),moneda);
-	    GUI.DrawTexture(new Rect(x3+(float)a*0.03f,q+(float)(h_fondo)*0.200f+(float)((float)h_fondo)*0.006f,w_bala,h_bala),bala);
-		GUI.Label(new Rect(x3+(float)a*0.29f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"60",textItems);
-		GUI.Label(new Rect(x3+(float)a*0.72f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"250",textItems);
+		GUI.DrawTexture(new Rect(x3+a*0.55f,q+h_fondo*0.196f,w_moneda,h_moneda),moneda);
+	    GUI.DrawTexture(new Rect(x3+a*0.03f,q+h_fondo*0.200f+h_fondo*0.006f,w_bala,h_bala),bala);
+		GUI.Label(new Rect(x3+a*0.29f,q+h_fondo*0.191f+h_fondo*0.006f,a*0.26f,h_moneda),"60",textItems);
+		GUI.Label(new Rect(x3+a*0.72f,q+h_fondo*0.191f+h_fondo*0.006f,a*0.26f,h_moneda),"250",textItems);
 		
 		GUI.DrawTexture(new Rect(x4,nivel + tamaño_fuente_nombres/2,a,alto_arma),mi_arm4);
 		GUI.Label(new Rect((x4),nivel,a,tamaño_fuente_nombres),"RIFLE DE C.G",fuente_nombres_armas);
-		GUI.DrawTexture(new Rect(x4+(float)a*0.55f,q+(float)(h_fondo)*0.196f,w_moneda,h_moneda),moneda);
-	    GUI.DrawTexture(new Rect(x4+(float)a*0.03f,q+(float)(h_fondo)*0.200f+(float)((float)h_fondo)*0.006f,w_bala,h_bala),bala);
-		GUI.Label(new Rect(x4+(float)a*0.29f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"70",textItems);
-		GUI.Label(new Rect(x4+(float)a*0.72f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"350",textItems);
+		GUI.DrawTexture(new Rect(x4+a*0.55f,q+h_fondo*0.196f,w_moneda,h_moneda),moneda);
+	    GUI.DrawTexture(new Rect(x4+a*0.03f,q+h_fondo*0.200f+h_fondo*0.006f,w_bala,h_bala),bala);
+		GUI.Label(new Rect(x4+a*0.29f,q+h_fondo*0.191f+h_fondo*0.006f,a*0.26f,h_moneda),"70",textItems);
+		GUI.Label(new Rect(x4+a*0.72f,q+h_fondo*0.191f+h_fondo*0.006f,a*0.26f,h_moneda),"350",textItems);
 		
 		GUI.DrawTexture(new Rect(x5,nivel + tamaño_fuente_nombres/2,a,alto_arma),mi_arm5);
 		GUI.Label(new Rect((x5),nivel,a,tamaño_fuente_nombres),"SMT 40 C",fuente_nombres_armas);
-		GUI.DrawTexture(new Rect(x5+(float)a*0.55f,q+(float)(h_fondo)*0.196f,w_moneda,h_moneda),moneda);
+		GUI.DrawTexture(new Rect(x5+a*0.55f,q+h_fondo*0.196f,w_moneda,h_moneda),moneda);
 	    // Unlike the other cells, this one has no 0.006 vertical nudge.
-	    GUI.DrawTexture(new Rect(x5+(float)a*0.03f,q+(float)(h_fondo)*0.200f,w_bala,h_bala),bala);
-		GUI.Label(new Rect(x5+(float)a*0.29f,q+(float)(h_fondo)*0.191f,(float)a*0.26f,h_moneda),"80",textItems);
-		GUI.Label(new Rect(x5+(float)a*0.72f,q+(float)(h_fondo)*0.191f,(float)a*0.26f,h_moneda),"450",textItems);
+	    GUI.DrawTexture(new Rect(x5+a*0.03f,q+h_fondo*0.200f,w_bala,h_bala),bala);
+		GUI.Label(new Rect(x5+a*0.29f,q+h_fondo*0.191f,a*0.26f,h_moneda),"80",textItems);
+		GUI.Label(new Rect(x5+a*0.72f,q+h_fondo*0.191f,a*0.26f,h_moneda),"450",textItems);
 		
 		
 		
 		GUI.DrawTexture(new Rect(x6,nivel + tamaño_fuente_nombres/2,a,alto_arma),mi_arm6);
 		GUI.Label(new Rect((x6),nivel,a,tamaño_fuente_nombres),"SIG SAUER",fuente_nombres_armas);
-		GUI.DrawTexture(new Rect(x6+(float)a*0.55f,q+(float)(h_fondo)*0.196f,w_moneda,h_moneda),moneda);
-	    GUI.DrawTexture(new Rect(x6+(float)a*0.03f,q+(float)(h_fondo)*0.200f+(float)((float)h_fondo)*0.006f,w_bala,h_bala),bala);
-		GUI.Label(new Rect(x6+(float)a*0.29f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"100",textItems);
-		GUI.Label(new Rect(x6+(float)a*0.72f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"600",textItems);
+		GUI.DrawTexture(new Rect(x6+a*0.55f,q+h_fondo*0.196f,w_moneda,h_moneda),moneda);
+	    GUI.DrawTexture(new Rect(x6+a*0.03f,q+h_fondo*0.200f+h_fondo*0.006f,w_bala,h_bala),bala);
+		GUI.Label(new Rect(x6+a*0.29f,q+h_fondo*0.191f+h_fondo*0.006f,a*0.26f,h_moneda),"100",textItems);
+		GUI.Label(new Rect(x6+a*0.72f,q+h_fondo*0.191f+h_fondo*0.006f,a*0.26f,h_moneda),"600",textItems);
 		
 		GUI.DrawTexture(new Rect(x7,nivel + tamaño_fuente_nombres/2,a,alto_arma),mi_arm7);
 		GUI.Label(new Rect((x7),nivel,a,tamaño_fuente_nombres),"BAIKAL 380",fuente_nombres_armas);
-		GUI.DrawTexture(new Rect(x7+(float)a*0.55f,q+(float)(h_fondo)*0.196f,w_moneda,h_moneda),moneda);
-	    GUI.DrawTexture(new Rect(x7+(float)a*0.03f,q+(float)(h_fondo)*0.200f+(float)((float)h_fondo)*0.006f,w_bala,h_bala),bala);
-		GUI.Label(new Rect(x7+(float)a*0.29f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"120",textItems);
-		GUI.Label(new Rect(x7+(float)a*0.72f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"800",textItems);
+		GUI.DrawTexture(new Rect(x7+a*0.55f,q+h_fondo*0.196f,w_moneda,h_moneda),moneda);
+	    GUI.DrawTexture(new Rect(x7+a*0.03f,q+h_fondo*0.200f+h_fondo*0.006f,w_bala,h_bala),bala);
+		GUI.Label(new Rect(x7+a*0.29f,q+h_fondo*0.191f+h_fondo*0.006f,a*0.26f,h_moneda),"120",textItems);
+		GUI.Label(new Rect(x7+a*0.72f,q+h_fondo*0.191f+h_fondo*0.006f,a*0.26f,h_moneda),"800",textItems);
 		
 		GUI.DrawTexture(new Rect(x8,nivel + tamaño_fuente_nombres/2,a,alto_arma),mi_arm8);
 		GUI.Label(new Rect((x8),nivel,a,tamaño_fuente_nombres),"RUGGER 22LR",fuente_nombres_armas);
-		GUI.DrawTexture(new Rect(x8+(float)a*0.55f,q+(float)(h_fondo)*0.196f,w_moneda,h_moneda),moneda);
-	    GUI.DrawTexture(new Rect(x8+(float)a*0.03f,q+(float)(h_fondo)*0.200f+(float)((float)h_fondo)*0.006f,w_bala,h_bala),bala);
-		GUI.Label(new Rect(x8+(float)a*0.29f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"140",textItems);
-		GUI.Label(new Rect(x8+(float)a*0.72f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"1000",textItems);
+		GUI.DrawTexture(new Rect(x8+a*0.55f,q+h_fondo*0.196f,w_moneda,h_moneda),moneda);
+	    GUI.DrawTexture(new Rect(x8+a*0.03f,q+h_fondo*0.200f+h_fondo*0.006f,w_bala,h_bala),bala);
+		GUI.Label(new Rect(x8+a*0.29f,q+h_fondo*0.191f+h_fondo*0.006f,a*0.26f,h_moneda),"140",textItems);
+		GUI.Label(new Rect(x8+a*0.72f,q+h_fondo*0.191f+h_fondo*0.006f,a*0.26f,h_moneda),"1000",textItems);
 		
 		GUI.DrawTexture(new Rect(x9,nivel + tamaño_fuente_nombres/2,a,alto_arma),mi_arm9);
 		GUI.Label(new Rect((x9),nivel,a,tamaño_fuente_nombres),"TAURUS 58PB",fuente_nombres_armas);
-		GUI.DrawTexture(new Rect(x9+(float)a*0.55f,q+(float)(h_fondo)*0.196f,w_moneda,h_moneda),moneda);
-	    GUI.DrawTexture(new Rect(x9+(float)a*0.03f,q+(float)(h_fondo)*0.200f+(float)((float)h_fondo)*0.006f,w_bala,h_bala),bala);
-		GUI.Label(new Rect(x9+(float)a*0.29f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"160",textItems);
-		GUI.Label(new Rect(x9+(float)a*0.72f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"1200",textItems);
+		GUI.DrawTexture(new Rect(x9+a*0.55f,q+h_fondo*0.196f,w_moneda,h_moneda),moneda);
+	    GUI.DrawTexture(new Rect(x9+a*0.03f,q+h_fondo*0.200f+h_fondo*0.006f,w_bala,h_bala),bala);
+		GUI.Label(new Rect(x9+a*0.29f,q+h_fondo*0.191f+h_fondo*0.006f,a*0.26f,h_moneda),"160",textItems);
+		GUI.Label(new Rect(x9+a*0.72f,q+h_fondo*0.191f+h_fondo*0.006f,a*0.26f,h_moneda),"1200",textItems);
 		
 		GUI.DrawTexture(new Rect(x10,nivel + tamaño_fuente_nombres/2,a,alto_arma),mi_arm10);
 		GUI.Label(new Rect((x10),nivel,a,tamaño_fuente_nombres),"WALTHER 22LR",fuente_nombres_armas);
-		GUI.DrawTexture(new Rect(x10+(float)a*0.55f,q+(float)(h_fondo)*0.196f,w_moneda,h_moneda),moneda);
-	    GUI.DrawTexture(new Rect(x10+(float)a*0.03f,q+(float)(h_fondo)*0.200f+(float)((float)h_fondo)*0.006f,w_bala,h_bala),bala);
-		GUI.Label(new Rect(x10+(float)a*0.29f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"180",textItems);
-		GUI.Label(new Rect(x10+(float)a*0.72f,q+(float)(h_fondo)*0.191f+(float)((float)h_fondo)*0.006f,(float)a*0.26f,h_moneda),"1500",textItems);
+		GUI.DrawTexture(new Rect(x10+a*0.55f,q+h_fondo*0.196f,w_moneda,h_moneda),moneda);
+	    GUI.DrawTexture(new Rect(x10+a*0.03f,q+h_fondo*0.200f+h_fondo*0.006f,w_bala,h_bala),bala);
+		GUI.Label(new Rect(x10+a*0.29f,q+h_fondo*0.191f+h_fondo*0.006f,a*0.26f,h_moneda),"180",textItems);
+		GUI.Label(new Rect(x10+a*0.72f,q+h_fondo*0.191f+h_fondo*0.006f,a*0.26f,h_moneda),"1500",textItems);
 		
 	
 	   // A full-screen dim layer behind the two prompt buttons. Their rectangles match the hit
 	   // areas 2435 and 5464 in Sensibilidad.
 	   if(IsComprar==true){
-		GUI.DrawTexture(new Rect(0, 0, (float)(Screen.width), (float)(Screen.height)),fondo_opaco);
+		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height),fondo_opaco);
 	    GUI.DrawTexture(new Rect(cor_btncomprar_x1, cor_btncomprar_y, w_btncomprar,h_btncomprar),btncomprar);
 		GUI.Label(new Rect(cor_btncomprar_x1,cor_btncomprar_y*1.125f,w_btncomprar,100),LanguageManager.GetText("key_cpm_arm_no") , textButons);
 		GUI.DrawTexture(new Rect(cor_btncomprar_x2, cor_btncomprar_y, w_btncomprar,h_btncomprar),btncomprar);
 		GUI.Label(new Rect(cor_btncomprar_x2,cor_btncomprar_y* 1.12f,w_btncomprar,100), LanguageManager.GetText("key_cpm_arm_si"), textButons);
-		GUI.Label(new Rect(0,(float)(Screen.height) * 0.3f,(float)(Screen.width),100),LanguageManager.GetText("key_cpm_arm") , textObjetive);
+		GUI.Label(new Rect(0,Screen.height * 0.3f,Screen.width,100),LanguageManager.GetText("key_cpm_arm") , textObjetive);
 		}
 		
 		if(IsNoComprar==true){
-		GUI.DrawTexture(new Rect(0, 0, (float)(Screen.width), (float)(Screen.height)),fondo_opaco);
-		GUI.Label(new Rect(0,(float)(Screen.height) * 0.5f,(float)(Screen.width),100),LanguageManager.GetText("key_cpm_arm_no_tienes") , textObjetive);
+		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height),fondo_opaco);
+		GUI.Label(new Rect(0,Screen.height * 0.5f,Screen.width,100),LanguageManager.GetText("key_cpm_arm_no_tienes") , textObjetive);
 		}
 		
 		// Side masks cover the areas left and right of the background, which exist when px_fondo >
 		// 0. When the background is wider than the screen, px_fondo is negative and these
 		// rectangles have negative width.
-		GUI.DrawTexture(new Rect(0,0,px_fondo,(float)(Screen.height)),capa);
-	    GUI.DrawTexture(new Rect((float)(px_fondo)+w_fondo,0,(float)(Screen.width) - px_fondo - w_fondo,(float)(Screen.height)),capa);
+		GUI.DrawTexture(new Rect(0,0,px_fondo,Screen.height),capa);
+	    GUI.DrawTexture(new Rect(px_fondo+w_fondo,0,Screen.width - px_fondo - w_fondo,Screen.height),capa);
 		
 	}//fin ONgui
 	
