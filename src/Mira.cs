@@ -369,10 +369,8 @@ public class Mira : MonoBehaviour {
             {
                 // This needs an object tagged "jugador" that carries GameWin and Pausar. Otherwise
                 // FindGameObjectWithTag or GetComponent returns null and the call throws.
-                GameWin v3 = GameObject.FindGameObjectWithTag("jugador").GetComponent<GameWin>();
-                v3.SendMessage("GanarJuego");
-                Pausar v5 = GameObject.FindGameObjectWithTag("jugador").GetComponent<Pausar>();
-                v5.SendMessage("Terminado");
+                GameObject.FindGameObjectWithTag("jugador").GetComponent<GameWin>().SendMessage("GanarJuego");
+                GameObject.FindGameObjectWithTag("jugador").GetComponent<Pausar>().SendMessage("Terminado");
             }
 
             // IsRepDow and IsRepUp are never true together, because the toggle in touch case 2
@@ -424,20 +422,16 @@ public class Mira : MonoBehaviour {
             }
             else
             {
-                GameOver v1 = GameObject.FindGameObjectWithTag("jugador").GetComponent<GameOver>();
-                v1.SendMessage("TerminarJuego");
-                Pausar v4 = GameObject.FindGameObjectWithTag("jugador").GetComponent<Pausar>();
-                v4.SendMessage("Terminado");
+                GameObject.FindGameObjectWithTag("jugador").GetComponent<GameOver>().SendMessage("TerminarJuego");
+                GameObject.FindGameObjectWithTag("jugador").GetComponent<Pausar>().SendMessage("Terminado");
             }
             if (numero_balas > 0)
             {
             }
             else
             {
-                GameOver v2 = GameObject.FindGameObjectWithTag("jugador").GetComponent<GameOver>();
-                v2.SendMessage("TerminarJuego");
-                Pausar v5 = GameObject.FindGameObjectWithTag("jugador").GetComponent<Pausar>();
-                v5.SendMessage("Terminado");
+                GameObject.FindGameObjectWithTag("jugador").GetComponent<GameOver>().SendMessage("TerminarJuego");
+                GameObject.FindGameObjectWithTag("jugador").GetComponent<Pausar>().SendMessage("Terminado");
             }
 
             //opciones de juego para celular y tablets
@@ -480,17 +474,17 @@ public class Mira : MonoBehaviour {
                             }
                             break;
                         case 3:
-                            Pausar v3 = GameObject.FindGameObjectWithTag("jugador").GetComponent<Pausar>();
+                            Pausar pausar = GameObject.FindGameObjectWithTag("jugador").GetComponent<Pausar>();
                             // While the tutorial is open, the first tap on the pause button closes
                             // it and saves that it has been seen. After that, taps pause the game.
                             if (IsTurorial == true)
                             {
-                                v3.SendMessage("CerrarTutorial");
+                                pausar.SendMessage("CerrarTutorial");
                                 PlayerPrefs.SetInt("mostrar_tutorial", 1);
                                 IsTurorial = false;
                             }
                             else
-                                v3.SendMessage("EventoPausar");
+                                pausar.SendMessage("EventoPausar");
                             break;
                         case 4:
                             break;

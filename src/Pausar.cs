@@ -368,9 +368,7 @@ public class Pausar : MonoBehaviour {
 	void OnGUI () 
 	{
 		
-		bool var_presionado = true;
-		
-		if(pauseEnabled == var_presionado && IsTurorial == false)
+		if(pauseEnabled == true && IsTurorial == false)
 		{
 			//Dibujar el evento pausar
 			//Dibujar la textura de oscuridad frente al juego

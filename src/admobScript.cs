@@ -256,8 +256,6 @@ public class admobScript : MonoBehaviour
 			MonoBehaviour.print("HandleInterstitialOpened event received");
 			
 			//codigo para dar las monedas al usuario
-			int tipo_publicidad = PlayerPrefs.GetInt("tipo_publicidad");
-			int count_cofre = PlayerPrefs.GetInt("count_cofre");
 			int n_monedas = PlayerPrefs.GetInt("monedas");
 			n_monedas = n_monedas+50;
 			PlayerPrefs.SetInt("monedas",n_monedas);
