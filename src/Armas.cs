@@ -162,28 +162,28 @@ private bool Desbloquear(int i){
         // Each saved stat is seeded on first run, so later reads always find a key.
         if (!PlayerPrefs.HasKey("nombre_arma")) {
         nombre =  "25MM";
-        PlayerPrefs.SetString("nombre_arma",  "25MM");
+        PlayerPrefs.SetString("nombre_arma",  nombre);
 		}else{
 		nombre = PlayerPrefs.GetString("nombre_arma");	
 		}
 		
 		if (!PlayerPrefs.HasKey("num_balas")) {
         num_balas = 40;
-        PlayerPrefs.SetInt("num_balas", 40);
+        PlayerPrefs.SetInt("num_balas", num_balas);
 		}else{
 		num_balas = PlayerPrefs.GetInt("num_balas");	
 		}
 		
 		if (!PlayerPrefs.HasKey("num_monedas")) {
         num_monedas = 0;
-        PlayerPrefs.SetInt("num_monedas", 0);
+        PlayerPrefs.SetInt("num_monedas", num_monedas);
 		}else{
 		num_monedas =PlayerPrefs.GetInt("num_monedas");	
 		}
 		
 		if (!PlayerPrefs.HasKey("tipo_arma")) {
         tipo_arma = 1;
-        PlayerPrefs.SetInt("tipo_arma", 1);
+        PlayerPrefs.SetInt("tipo_arma", tipo_arma);
 		mi_arma_roja = arm_b1;
 		}else{
 		tipo_arma = PlayerPrefs.GetInt("tipo_arma");
@@ -497,10 +497,10 @@ void Update() {
 				       nombre = "25MM";
                        num_balas = 40;
                        num_monedas = 0;
-                       PlayerPrefs.SetInt("num_monedas", 0);
-                       PlayerPrefs.SetInt("num_balas", 40);
+                       PlayerPrefs.SetInt("num_monedas", num_monedas);
+                       PlayerPrefs.SetInt("num_balas",  num_balas);
                        PlayerPrefs.SetInt("tipo_arma", 1);
-                       PlayerPrefs.SetString("nombre_arma",  "25MM");
+                       PlayerPrefs.SetString("nombre_arma",  nombre);
 					   
 					   sonido = disparo1;
 					   // The shot plays only when the float setting "sonido" is exactly 1 and a
@@ -519,10 +519,10 @@ void Update() {
 				       nombre = "37MM";
                        num_balas = 50;
                        num_monedas = 150;
-                       PlayerPrefs.SetInt("num_monedas", 150);
-                       PlayerPrefs.SetInt("num_balas", 50);
+                       PlayerPrefs.SetInt("num_monedas", num_monedas);
+                       PlayerPrefs.SetInt("num_balas",  num_balas);
                        PlayerPrefs.SetInt("tipo_arma", 2);
-                       PlayerPrefs.SetString("nombre_arma",  "37MM");
+                       PlayerPrefs.SetString("nombre_arma",  nombre);
 					   
 					   sonido = disparo2;
 					   if(PlayerPrefs.GetFloat("sonido")==1 &&  sonido){
