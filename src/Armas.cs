@@ -22,10 +22,10 @@ AudioClip sonido;
 private string mensaje = string.Empty;
 
 /// <summary>
-/// indice_arma and numero_mendas hold the weapon index and price that the buy prompt applies when
+/// indice_arma and numero_monedas hold the weapon index and price that the buy prompt applies when
 /// "yes" is tapped. They are set together whenever IsComprar turns true.
 /// </summary>
-int indice_arma = 1, numero_mendas = 1;
+int indice_arma = 1, numero_monedas = 1;
 public AudioClip disparo1;
 public AudioClip disparo2;
 public AudioClip disparo3;
@@ -529,7 +529,7 @@ void Update() {
 						AudioSource.PlayClipAtPoint(sonido, transform.position, volumen);
 					   }
 					}else if(PlayerPrefs.GetInt("monedas")>=150){
-						numero_mendas = 150;
+						numero_monedas = 150;
 						indice_arma = 2;
 					    IsComprar = true;
 					}else{IsNoComprar = true;}
@@ -551,7 +551,7 @@ void Update() {
 						AudioSource.PlayClipAtPoint(sonido, transform.position, volumen);
 					   }
 					}else if(PlayerPrefs.GetInt("monedas")>=250){
-						numero_mendas =250;
+						numero_monedas =250;
 						indice_arma = 3;
 						IsComprar = true;
 					}else{IsNoComprar = true;}
@@ -573,7 +573,7 @@ void Update() {
 						AudioSource.PlayClipAtPoint(sonido, transform.position, volumen);
 					   }
 					}else if(PlayerPrefs.GetInt("monedas")>=350){
-						numero_mendas =350;
+						numero_monedas =350;
 						indice_arma = 4;
 						IsComprar = true;
 					}else{IsNoComprar = true;}
@@ -595,7 +595,7 @@ void Update() {
 						AudioSource.PlayClipAtPoint(sonido, transform.position, volumen);
 					   }
 					}else if(PlayerPrefs.GetInt("monedas")>=450){
-						numero_mendas =450;
+						numero_monedas =450;
 						indice_arma = 5;
 						IsComprar = true;
 					}else{IsNoComprar = true;}
@@ -617,7 +617,7 @@ void Update() {
 						AudioSource.PlayClipAtPoint(sonido, transform.position, volumen);
 					   }
 					}else if(PlayerPrefs.GetInt("monedas")>=600){
-						numero_mendas =600;
+						numero_monedas =600;
 						indice_arma = 6;
 						IsComprar = true;
 					}else{IsNoComprar = true;}
@@ -639,7 +639,7 @@ void Update() {
 						AudioSource.PlayClipAtPoint(sonido, transform.position, volumen);
 					   }
 					}else if(PlayerPrefs.GetInt("monedas")>=800){
-						numero_mendas =800;
+						numero_monedas =800;
 						indice_arma = 7;
 						IsComprar = true;
 					}else{IsNoComprar = true;}
@@ -661,7 +661,7 @@ void Update() {
 						AudioSource.PlayClipAtPoint(sonido, transform.position, volumen);
 					   }
 					}else if(PlayerPrefs.GetInt("monedas")>=1000){
-						numero_mendas =1000;
+						numero_monedas =1000;
 						indice_arma = 8;
 						IsComprar = true;
 					}else{IsNoComprar = true;}
@@ -683,7 +683,7 @@ void Update() {
 						AudioSource.PlayClipAtPoint(sonido, transform.position, volumen);
 					   }
 					}else if(PlayerPrefs.GetInt("monedas")>=1200){
-						numero_mendas =1200;
+						numero_monedas =1200;
 						indice_arma = 9;
 						IsComprar = true;
 					}else{IsNoComprar = true;}
@@ -705,7 +705,7 @@ void Update() {
 						AudioSource.PlayClipAtPoint(sonido, transform.position, volumen);
 					   }
 					}else if(PlayerPrefs.GetInt("monedas")>=1500){
-						numero_mendas =1500;
+						numero_monedas =1500;
 						indice_arma = 10;
 						IsComprar = true;
 					}else{IsNoComprar = true;}
@@ -714,8 +714,8 @@ void Update() {
 			 IsComprar=false;
 			}else if(m_area == 5464 && IsComprar==true){
 			mi_boton1 = btncomprar_h;
-			int monedass = PlayerPrefs.GetInt("monedas");
-			PlayerPrefs.SetInt("monedas",  monedass - numero_mendas);
+			int monedas = PlayerPrefs.GetInt("monedas");
+			PlayerPrefs.SetInt("monedas",  monedas - numero_monedas);
 			PlayerPrefs.SetString("ok_arm_"+indice_arma,  "ok");
 			IsComprar = false;
 			}else{IsNoComprar = false;}

@@ -115,7 +115,7 @@ public class GameOver : MonoBehaviour {
 	private int num_fenix;
 	private int total_puntos;
 
-	private float tiempo_catual;
+	private float tiempo_actual;
 
 	private ArrayList ListaTipos = new ArrayList();
 
@@ -331,13 +331,13 @@ public class GameOver : MonoBehaviour {
 
 
 			// A negative time is shown as zeros; any other as hours, minutes and seconds.
-			if(tiempo_catual<0)
+			if(tiempo_actual<0)
 			{
 				str_minutos = "00:00:00";
 			}
 			else
 			{
-				str_minutos = System.TimeSpan.FromSeconds(tiempo_catual).ToString(@"hh\:mm\:ss");
+				str_minutos = System.TimeSpan.FromSeconds(tiempo_actual).ToString(@"hh\:mm\:ss");
 			}
 			GUI.Label(new Rect((a+(w_pato*7.7f)),b+(height_fondo*0.04f),w_pato*1.5f,50), str_minutos,textPuntos2 );
 			GUI.Label(new Rect((a+(w_pato*5.7f)),b+(height_fondo*0.14f),w_pato*1.5f,50), LanguageManager.GetText("key_arma"),textMarcador2 );
@@ -426,7 +426,7 @@ public class GameOver : MonoBehaviour {
 		// will not add up to the total shown.
 		total_puntos = (num_patos*(1))+(num_loros*(3))+(num_tordos*(6))+(num_fenix*(10));
 
-		tiempo_catual = mir.tiempo_actual;
+		tiempo_actual = mir.tiempo_actual;
 		// Each bird type is added to ListaTipos once, the first frame its count is above zero, so
 		// the on-screen row order follows the order in which types were first hit, not a fixed
 		// order.
@@ -462,9 +462,9 @@ public class GameOver : MonoBehaviour {
 						button_back = boton_h;
 						// The chest counter is read, incremented and written back before the scene
 						// load, so each tap on the back button counts exactly one chest.
-						int mode = PlayerPrefs.GetInt("count_cofre");
-						mode ++;
-						PlayerPrefs.SetInt("count_cofre", mode);
+						int count_cofre = PlayerPrefs.GetInt("count_cofre");
+						count_cofre ++;
+						PlayerPrefs.SetInt("count_cofre", count_cofre);
 
 						// Loading the menu scene ends this screen; any later touches in the same
 						// loop are still processed in this frame.

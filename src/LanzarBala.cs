@@ -42,9 +42,9 @@ void Start()
 
 
 	//=================SONIDOS==================
-	int armaa=PlayerPrefs.GetInt("tipo_arma");
+	int arma=PlayerPrefs.GetInt("tipo_arma");
 	// A tipo_arma outside 1..10, or unset (0), leaves sonido null, and then no shot sound plays.
-	switch(armaa)
+	switch(arma)
 	{
 	
 		case 1:
@@ -82,13 +82,13 @@ void Start()
 	}
 
 		//=============Control en el android
-		float WHratio = (float)btnDisparar.height / btnDisparar.width;
+		float HWratio = (float)btnDisparar.height / btnDisparar.width;
 		
 		// The button is 20% of the screen width and keeps the texture's aspect ratio. For example,
 		// on a 1000 px wide screen with a 2:1 tall texture it is 200 x 400, anchored to the
 		// bottom-right corner.
 		btnDisparar_width = Screen.width * 20 / 100;
-		btnDisparar_height = btnDisparar_width * WHratio;
+		btnDisparar_height = btnDisparar_width * HWratio;
 		
 		btnDisparar_x = Screen.width - btnDisparar_width;
 		btnDisparar_y = Screen.height - btnDisparar_height;

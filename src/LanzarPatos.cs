@@ -342,7 +342,7 @@ public class LanzarPatos : MonoBehaviour {
     		}	
     	}
     	
-    	// Refills a slot whose bird was destroyed by something other than MoverPato0 or MatarPato.
+    	// Refills a slot whose bird was destroyed by something other than MoverPato or MatarPato.
     	if(!lanzadera){
 	    	if(objPato1 == null){
 	    		LanzarPato(1);
@@ -364,7 +364,7 @@ public class LanzarPatos : MonoBehaviour {
     			objPato1.GetComponent<Animator>().SetFloat("morir", 0.2f);		
     			MatarPato(1,objPato1,vel_death);		    			
     		}else{
-    			MoverPato0(1,objPato1,lanzar1,mostrar1,ocultar1,velocidad_pato,direccion_z1,velocidad1_z,direccion_y1,velocidad1_y);
+    			MoverPato(1,objPato1,lanzar1,mostrar1,ocultar1,velocidad_pato,direccion_z1,velocidad1_z,direccion_y1,velocidad1_y);
     		}		
     	}
     	 if(objPato2 != null){
@@ -372,7 +372,7 @@ public class LanzarPatos : MonoBehaviour {
     			objPato2.GetComponent<Animator>().SetFloat("morir", 0.2f);		
     			MatarPato(2,objPato2,vel_death);
     		}else{
-    			MoverPato0(2,objPato2,lanzar2,mostrar2,ocultar2,velocidad_pato,direccion_z2,velocidad2_z,direccion_y2,velocidad2_y);	
+    			MoverPato(2,objPato2,lanzar2,mostrar2,ocultar2,velocidad_pato,direccion_z2,velocidad2_z,direccion_y2,velocidad2_y);	
     		}		
     	}
     	 if(objPato3 != null){
@@ -380,7 +380,7 @@ public class LanzarPatos : MonoBehaviour {
     			objPato3.GetComponent<Animator>().SetFloat("morir", 0.2f);		
     			MatarPato(3,objPato3,vel_death);
     		}else{
-    			MoverPato0(3,objPato3,lanzar3,mostrar3,ocultar3,velocidad_pato,direccion_z3,velocidad3_z,direccion_y3,velocidad3_y);
+    			MoverPato(3,objPato3,lanzar3,mostrar3,ocultar3,velocidad_pato,direccion_z3,velocidad3_z,direccion_y3,velocidad3_y);
     		}		
     	}
     	 if(objPato4 != null){
@@ -388,7 +388,7 @@ public class LanzarPatos : MonoBehaviour {
     			objPato4.GetComponent<Animator>().SetFloat("morir", 0.2f);		
     			MatarPato(4,objPato4,vel_death);		    			    			
     		}else{
-    			MoverPato0(4,objPato4,lanzar4,mostrar4,ocultar4,velocidad_pato,direccion_z4,velocidad4_z,direccion_y4,velocidad4_y);
+    			MoverPato(4,objPato4,lanzar4,mostrar4,ocultar4,velocidad_pato,direccion_z4,velocidad4_z,direccion_y4,velocidad4_y);
     		}		
     	}
     }
@@ -399,7 +399,7 @@ public class LanzarPatos : MonoBehaviour {
 	/// the exit leg ends, the bird is destroyed and replaced in the same slot. The index i selects
 	/// which slot's stored direction fields are flipped and which slot is relaunched.
 	/// </summary>
-	void MoverPato0(int i, GameObject objPato, bool lanzar,bool mostrar,bool ocultar,float velocidad,float direccion_z, float velocidad_z, float direccion_y, float velocidad_y){
+	void MoverPato(int i, GameObject objPato, bool lanzar,bool mostrar,bool ocultar,float velocidad,float direccion_z, float velocidad_z, float direccion_y, float velocidad_y){
     	if(objPato != null){
 	    	 
 	    	if((objPato.transform.position).z < (PosicionSalida1.transform.position).z && lanzar== true){
@@ -713,36 +713,36 @@ public class LanzarPatos : MonoBehaviour {
 				int cualPasador = Random.Range(1,5);
 				// FindGameObjectWithTag returns null when no object carries the tag, and
 				// GetComponent is then called on null.
-				LogicaSalvavidas script4 = GameObject.FindGameObjectWithTag("arbol1").GetComponent<LogicaSalvavidas>();									
+				LogicaSalvavidas logica = GameObject.FindGameObjectWithTag("arbol1").GetComponent<LogicaSalvavidas>();									
 				switch(cualPasador){
 					case 1:
-						script4.SendMessage("LanzarTiempo1");
+						logica.SendMessage("LanzarTiempo1");
 					break;
 					case 2:
-						script4.SendMessage("LanzarTiempo2");
+						logica.SendMessage("LanzarTiempo2");
 					break;
 					case 3:
-						script4.SendMessage("LanzarTiempo3");
+						logica.SendMessage("LanzarTiempo3");
 					break;
 					case 4:
-						script4.SendMessage("LanzarTiempo4");
+						logica.SendMessage("LanzarTiempo4");
 					break;					
 				}
 			}else{
 				int cualPasador = Random.Range(1,5);
-				LogicaSalvavidas script4 = GameObject.FindGameObjectWithTag("arbol1").GetComponent<LogicaSalvavidas>();									
+				LogicaSalvavidas logica = GameObject.FindGameObjectWithTag("arbol1").GetComponent<LogicaSalvavidas>();									
 				switch(cualPasador){
 					case 1:
-						script4.SendMessage("LanzarBala1");
+						logica.SendMessage("LanzarBala1");
 					break;
 					case 2:
-						script4.SendMessage("LanzarBala2");
+						logica.SendMessage("LanzarBala2");
 					break;
 					case 3:
-						script4.SendMessage("LanzarBala3");
+						logica.SendMessage("LanzarBala3");
 					break;
 					case 4:
-						script4.SendMessage("LanzarBala4");
+						logica.SendMessage("LanzarBala4");
 					break;					
 				}
 			}			

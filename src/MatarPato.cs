@@ -46,24 +46,24 @@ public class MatarPato : MonoBehaviour
             GameObject sangreIns = Instantiate(sangre, transform.position, transform.rotation);
             // The blood effect removes itself after 0.9 seconds so copies do not pile up.
             Destroy(sangreIns, 0.9f);
-            LanzarPatos script2 = GameObject.FindGameObjectWithTag("terreno").GetComponent<LanzarPatos>();
+            LanzarPatos lanzador = GameObject.FindGameObjectWithTag("terreno").GetComponent<LanzarPatos>();
             // This object's tag, not the bullet's, picks which of the four slots to free; any
             // other tag frees none.
             if (tag.Equals("pato1"))
             {
-                script2.SendMessage("MatarPato1");
+                lanzador.SendMessage("MatarPato1");
             }
             else if (tag.Equals("pato2"))
             {
-                script2.SendMessage("MatarPato2");
+                lanzador.SendMessage("MatarPato2");
             }
             else if (tag.Equals("pato3"))
             {
-                script2.SendMessage("MatarPato3");
+                lanzador.SendMessage("MatarPato3");
             }
             else if (tag.Equals("pato4"))
             {
-                script2.SendMessage("MatarPato4");
+                lanzador.SendMessage("MatarPato4");
             }
 
         }

@@ -97,7 +97,7 @@ public class Mira : MonoBehaviour {
     private int nivel_mapa;
 
     //Botones del tutorial
-    private bool IsTurorial;
+    private bool IsTutorial;
     public Texture2D btnPausar;
     private float corx_btnpausar;
     private float cory_btnpausar;
@@ -167,53 +167,53 @@ public class Mira : MonoBehaviour {
                 mira = mira1;
                 // The weapon is spawned at its marker and made a child of this transform, so it
                 // turns together with the aim. Weapons 6 to 10 reuse crosshairs 1 to 5.
-                GameObject b = Instantiate(Pistola1, Pos_Pistola1.transform.position, Pos_Pistola1.transform.rotation);
-                b.transform.parent = this.transform;
+                GameObject arma1 = Instantiate(Pistola1, Pos_Pistola1.transform.position, Pos_Pistola1.transform.rotation);
+                arma1.transform.parent = this.transform;
                 break;
             case 2:
                 mira = mira2;
-                GameObject q = Instantiate(Pistola2, Pos_Pistola2.transform.position, Pos_Pistola2.transform.rotation);
-                q.transform.parent = this.transform;
+                GameObject arma2 = Instantiate(Pistola2, Pos_Pistola2.transform.position, Pos_Pistola2.transform.rotation);
+                arma2.transform.parent = this.transform;
                 break;
             case 3:
                 mira = mira3;
-                GameObject q1 = Instantiate(Pistola3, Pos_Pistola3.transform.position, Pos_Pistola3.transform.rotation);
-                q1.transform.parent = this.transform;
+                GameObject arma3 = Instantiate(Pistola3, Pos_Pistola3.transform.position, Pos_Pistola3.transform.rotation);
+                arma3.transform.parent = this.transform;
                 break;
             case 4:
                 mira = mira4;
-                GameObject u = Instantiate(Pistola4, Pos_Pistola4.transform.position, Pos_Pistola4.transform.rotation);
-                u.transform.parent = this.transform;
+                GameObject arma4 = Instantiate(Pistola4, Pos_Pistola4.transform.position, Pos_Pistola4.transform.rotation);
+                arma4.transform.parent = this.transform;
                 break;
             case 5:
                 mira = mira5;
-                GameObject o = Instantiate(Pistola5, Pos_Pistola5.transform.position, Pos_Pistola5.transform.rotation);
-                o.transform.parent = this.transform;
+                GameObject arma5 = Instantiate(Pistola5, Pos_Pistola5.transform.position, Pos_Pistola5.transform.rotation);
+                arma5.transform.parent = this.transform;
                 break;
             case 6:
                 mira = mira1;
-                GameObject b6 = Instantiate(Pistola6, Pos_Pistola6.transform.position, Pos_Pistola6.transform.rotation);
-                b6.transform.parent = this.transform;
+                GameObject arma6 = Instantiate(Pistola6, Pos_Pistola6.transform.position, Pos_Pistola6.transform.rotation);
+                arma6.transform.parent = this.transform;
                 break;
             case 7:
                 mira = mira2;
-                GameObject q7 = Instantiate(Pistola7, Pos_Pistola7.transform.position, Pos_Pistola7.transform.rotation);
-                q7.transform.parent = this.transform;
+                GameObject arma7 = Instantiate(Pistola7, Pos_Pistola7.transform.position, Pos_Pistola7.transform.rotation);
+                arma7.transform.parent = this.transform;
                 break;
             case 8:
                 mira = mira3;
-                GameObject q8 = Instantiate(Pistola8, Pos_Pistola8.transform.position, Pos_Pistola8.transform.rotation);
-                q8.transform.parent = this.transform;
+                GameObject arma8 = Instantiate(Pistola8, Pos_Pistola8.transform.position, Pos_Pistola8.transform.rotation);
+                arma8.transform.parent = this.transform;
                 break;
             case 9:
                 mira = mira4;
-                GameObject u9 = Instantiate(Pistola9, Pos_Pistola9.transform.position, Pos_Pistola9.transform.rotation);
-                u9.transform.parent = this.transform;
+                GameObject arma9 = Instantiate(Pistola9, Pos_Pistola9.transform.position, Pos_Pistola9.transform.rotation);
+                arma9.transform.parent = this.transform;
                 break;
             case 10:
                 mira = mira5;
-                GameObject o10 = Instantiate(Pistola10, Pos_Pistola10.transform.position, Pos_Pistola10.transform.rotation);
-                o10.transform.parent = this.transform;
+                GameObject arma10 = Instantiate(Pistola10, Pos_Pistola10.transform.position, Pos_Pistola10.transform.rotation);
+                arma10.transform.parent = this.transform;
                 break;
         }
     }
@@ -335,18 +335,18 @@ public class Mira : MonoBehaviour {
         corx_btnpausar = Screen.width - w_btnpausar;
         cory_btnpausar = 0;
 
-        relacion_btnPausa = ((float)fndObjetive.height / (float)fndObjetive.width);
+        float relacion_fndObjetive = ((float)fndObjetive.height / (float)fndObjetive.width);
         w_fndObjetive = (20 * Screen.width) / 100;
-        h_fndObjetive = w_fndObjetive * relacion_btnPausa;
+        h_fndObjetive = w_fndObjetive * relacion_fndObjetive;
         corx_fndObjetive = 0;
         cory_fndObjetive = 0;
 
 
         // A missing key reads as 0, so the tutorial is shown until case 3 stores 1.
-        int mosrar_tutorial_nivel1=PlayerPrefs.GetInt("mostrar_tutorial");
-        if(mosrar_tutorial_nivel1==0)
+        int mostrar_tutorial_nivel1=PlayerPrefs.GetInt("mostrar_tutorial");
+        if(mostrar_tutorial_nivel1==0)
         {
-            IsTurorial = true;
+            IsTutorial = true;
         }
 
 	}
@@ -477,11 +477,11 @@ public class Mira : MonoBehaviour {
                             Pausar pausar = GameObject.FindGameObjectWithTag("jugador").GetComponent<Pausar>();
                             // While the tutorial is open, the first tap on the pause button closes
                             // it and saves that it has been seen. After that, taps pause the game.
-                            if (IsTurorial == true)
+                            if (IsTutorial == true)
                             {
                                 pausar.SendMessage("CerrarTutorial");
                                 PlayerPrefs.SetInt("mostrar_tutorial", 1);
-                                IsTurorial = false;
+                                IsTutorial = false;
                             }
                             else
                                 pausar.SendMessage("EventoPausar");

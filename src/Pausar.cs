@@ -17,7 +17,7 @@ public class Pausar : MonoBehaviour {
 	public Texture2D btnSalir_h;
 	public Texture2D fondoTutorial1;
 	public Texture2D fondoTutorial2;
-	private bool IsTurorial;
+	private bool IsTutorial;
 	private int count_tutor=1;
 	public Font fuente;
 	public Font fuente_otra;
@@ -169,7 +169,7 @@ public class Pausar : MonoBehaviour {
 		int mostrar_tutorial = PlayerPrefs.GetInt("mostrar_tutorial");
 		if(mostrar_tutorial==0)
 		{
-			IsTurorial=true;
+			IsTutorial=true;
 		}
 	}
 	
@@ -185,7 +185,7 @@ public class Pausar : MonoBehaviour {
 	//funcion para pausar o despausar el juego
 	public void EventoPausar()
 	{
-		if(IsTerminado==false && IsTurorial==false)
+		if(IsTerminado==false && IsTutorial==false)
 		{
 			if(pauseEnabled==true)
 			{
@@ -210,7 +210,7 @@ public class Pausar : MonoBehaviour {
 	{
 		// pauseEnabled stays true after this, so the pause menu shows once the tutorial closes,
 		// and Mira, which took the tap that closed it, pauses with it.
-		IsTurorial=false;
+		IsTutorial=false;
 		GameObject.FindWithTag("jugador").GetComponent("Mira").SendMessage("Pausar");
 	}
 	
@@ -218,13 +218,13 @@ public class Pausar : MonoBehaviour {
 	{
 		// Runs every frame while the tutorial is open, keeping the game frozen behind the overlay.
 		// Mira is not paused, as its pause button closes the tutorial.
-		if(IsTurorial == true)
+		if(IsTutorial == true)
 		{
 			pauseEnabled = true;
 			Time.timeScale = 0;
 			Cursor.visible = true;
 		}
-		if(IsTurorial==true)
+		if(IsTutorial==true)
 		{
 			// count_tutor cycles through 0..100. Update still runs at timeScale 0, so the cycle is
 			// driven by frames, not game time.
@@ -368,7 +368,7 @@ public class Pausar : MonoBehaviour {
 	void OnGUI () 
 	{
 		
-		if(pauseEnabled == true && IsTurorial == false)
+		if(pauseEnabled == true && IsTutorial == false)
 		{
 			//Dibujar el evento pausar
 			//Dibujar la textura de oscuridad frente al juego
@@ -389,7 +389,7 @@ public class Pausar : MonoBehaviour {
 			GUI.Label(new Rect(px_fondo,py_fondo+h_fondo*0.53f,w_fondo,200),LanguageManager.GetText("key_sonido"),texto_sonido);
 		}
 		
-		if(IsTurorial == true)
+		if(IsTutorial == true)
 		{
 			// Counts 0, 20, 40, 60, 80 and 100 show the first image, so it flashes on 6 of every
 			// 101 counts.
